@@ -1,0 +1,9 @@
+namespace Model
+{
+    public class INSPECTION_STATION_INFO
+    {
+        public string STATION_ADDRESS { get; set; }
+        public string STATION_NAME { get; set; }
+        public string STATION_TEL { get; set; }
+    }
+}

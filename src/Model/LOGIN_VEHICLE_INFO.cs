@@ -1,0 +1,7 @@
+namespace Model
+{
+    public class LOGIN_VEHICLE_INFO
+    {
+        public string DCZZ { get; set; }
+    }
+}
