@@ -12,7 +12,7 @@ namespace WelriRex
     /// Builds the two report rows for a single inspection: the base vehicle and station row, and
     /// the manual check row. The instance keeps the failing items between calls.
     /// </summary>
-    public class AJReport : VehicleBase { 
+    public partial class AJReport : VehicleBase { 
         private RESULT_VEHICLE_INFO _Vehicle_Info;
         /// <summary>
         /// Holds the manual items currently failing, keyed by verdict field name. Each value holds

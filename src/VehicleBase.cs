@@ -634,7 +634,7 @@ namespace WelriRex
         /// Builds a blank row for the table's layout but does not add it to the table. The JCLSH
         /// column gets this vehicle's inspection number, and every other column gets defaultValue.
         /// </summary>
-        public DataRow SetDataTableDefaultValue(ref DataTable dt,string defaultValue)
+        public DataRow SetDataTableDefaultValue(ref DataTable dt,string defaultValue = global.NullValue)
         {
             DataRow dr = dt.NewRow();
             for (int i = 0; i < dt.Columns.Count; i++)

@@ -10,4 +10,25 @@ namespace BLL
     public class RESULT_VMAS_BLL : BaseBLL<RESULT_VMAS> { }
     public class RESULT_ZYJS_BLL : BaseBLL<RESULT_ZYJS> { }
     public class RESULT_LD_BLL : BaseBLL<RESULT_LD> { }
+    public class RESULT_BRAKE_BLL : BaseBLL<RESULT_BRAKE> { }
+    public class RESULT_LAMP_BLL : BaseBLL<RESULT_LAMP> { }
+    public class RESULT_SPEED_BLL : BaseBLL<RESULT_SPEED> { }
+    public class RESULT_SIDESLIP_BLL : BaseBLL<RESULT_SIDESLIP> { }
+    public class RESULT_ROAD_BLL : BaseBLL<RESULT_ROAD> { }
+    public class RESULT_OVERALLSIZE_BLL : BaseBLL<RESULT_OVERALLSIZE> { }
+    public class RESULT_KERBMASS_BLL : BaseBLL<RESULT_KERBMASS> { }
+    public class RESULT_CHASISS_MANUAL_BLL : BaseBLL<RESULT_CHASISS_MANUAL> { }
+    public class OUTLOOK_CHASISS_SUBITEM_BLL : BaseBLL<OUTLOOK_CHASISS_SUBITEM> { }
+    public class BGD_SUGGEST_BLL : BaseBLL<BGD_SUGGEST> { }
+
+    public class CONST_DEFINE_WEB_BLL : BaseBLL<CONST_DEFINE_WEB>
+    {
+        /// <summary>
+        /// The setting with this ID; a new, empty model when there is none.
+        /// </summary>
+        public CONST_DEFINE_WEB GetModel(int ID)
+        {
+            return GetModelBy("ID", ID);
+        }
+    }
 }

@@ -2,6 +2,7 @@ namespace Model
 {
     public class RESULT_SDS
     {
+        public string JCLSH { get; set; }
         public string DSCO { get; set; }
         public string DSCOXZ { get; set; }
         public string DSCO_PD { get; set; }
@@ -19,6 +20,7 @@ namespace Model
         public string GLKQXSXX { get; set; }
         public string GLKQXS_PD { get; set; }
         public string SDSDQY { get; set; }
+        public string SDSJCCS { get; set; }
         public string SDSSD { get; set; }
         public string SDSWD { get; set; }
         public string SDS_PD { get; set; }

@@ -1,0 +1,8 @@
+namespace Model
+{
+    public class CONST_DEFINE_WEB
+    {
+        public int ID { get; set; }
+        public string Remark { get; set; }
+    }
+}

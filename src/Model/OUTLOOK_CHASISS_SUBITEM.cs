@@ -1,0 +1,6 @@
+namespace Model
+{
+    public class OUTLOOK_CHASISS_SUBITEM
+    {
+    }
+}

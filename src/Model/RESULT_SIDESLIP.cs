@@ -1,0 +1,11 @@
+namespace Model
+{
+    public class RESULT_SIDESLIP
+    {
+        public string CHJCCS { get; set; }
+        public string QQCHSCZ { get; set; }
+        public string QQCHXZSX { get; set; }
+        public string QQCHXZXX { get; set; }
+        public string QQCH_PD { get; set; }
+    }
+}

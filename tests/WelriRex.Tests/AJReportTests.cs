@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Xunit;
+
+namespace WelriRex.Tests
+{
+    public class AJReportTests : Db
+    {
+        private const string Jclsh = "A20260301001";
+
+        public AJReportTests()
+        {
+            Insert("INSPECTION_STATION_INFO", new { STATION_NAME = "一号站", STATION_ADDRESS = "东路1号", STATION_TEL = "0101234" });
+        }
+
+        private static void Manual(string jclsh, string wgjc)
+        {
+            Insert("RESULT_CHASISS_MANUAL", new
+            {
+                JCLSH = jclsh, WYXRD_PD = "1", WYXRD_MS = "", CLTZCSJC_PD = "1", CLTZCSJC_MS = "", WGJC_PD = wgjc, WGJC_MS = "左前灯破损",
+                AQZZJY_PD = "1", AQZZJY_MS = "", LWCX_PD = "1", LWCX_MS = "", DTDP_PD = "0", DTDP_MS = "", DPBJ_PD = "1", DPBJ_MS = "",
+            });
+        }
+
+        private static Dictionary<string, Tuple<string, string, string, string, string>> Bind(AJReport report, out DataSet ds)
+        {
+            Dictionary<string, Tuple<string, string, string, string, string>> failed;
+            ds = report.BindReportResource_Report(Report("AJReport_Report"), out failed);
+            return failed;
+        }
+
+        [Fact]
+        public void SafetyReportFillsItsTablesAndNamesTheFailedItems()
+        {
+            Insert("RESULT_BRAKE", new
+            {
+                JCLSH = Jclsh, YZZDLV = "65", YZZDLVBZ = "60", YZZDLV_PD = "1", YZBPHLV = "5", YZBPHLVBZ = "24", YZBPHLV_PD = "1",
+                EZZDLV = "40", EZZDLVBZ = "50", EZZDLV_PD = "2", EZBPHLV = "8", EZBPHLVBZ = "24", EZBPHLV_PD = "1",
+            });
+            Insert("RESULT_LAMP", new { JCLSH = Jclsh, ZWDYGGQ = "12000", ZWDYGGQ_PD = "2", ZNDYGGQ = "-", ZNDYGGQ_PD = "-", DGGQXZ = "15000" });
+            Manual(Jclsh, "2");
+            Insert("BGD_SUGGEST", new { JCLSH = Jclsh, SingleFlag = "True", SuggestItems = "7," });
+            Insert("CONST_DEFINE_WEB", new { ID = 7, Remark = "检查制动系统" });
+
+            DataSet ds;
+            var failed = Bind(new AJReport(Vehicle(Jclsh, new { CLXXSJ = "2026-03-01", AJLSH = "AJ01" }), true), out ds);
+
+            DataRow dtBase = ds.Tables["dtBase"].Rows[0];
+            Assert.Equal("AJ01", dtBase["AJLSH"]);
+            Assert.Equal("一号站", dtBase["JCZMC"]);
+            Assert.Equal("检查制动系统", dtBase["JYJH"]);
+            Assert.Equal("您的爱车外观检查、二轴空载制动率、前照灯左外远光发光强度不合格，请及时调修后复检，消除安全隐患。", dtBase["JY_Mess"]);
+            Assert.Equal(new[] { "WGJC_PD", "EZZDLV_PD", "ZWDYGGQ_PD" }, failed.Keys);
+            Assert.Equal("左前灯破损", failed["WGJC_PD"].Item3);
+
+            DataRow yq = ds.Tables["DtYQ"].Rows[0];
+            Assert.Equal("65 / 5", yq["Data_1"]);
+            Assert.Equal("≥60 / ≤24", yq["STD_1"]);
+            Assert.Equal("40 / 8", yq["Data_2"]);
+            Assert.Equal("一轴(制动率/不平衡率(%))", ds.Tables["DtYQ_Item"].Rows[0]["YQ_Item_1"]);
+
+            DataRow rg = ds.Tables["dtRG"].Rows[0];
+            Assert.Equal("外观检查", failed["WGJC_PD"].Item1);
+            Assert.Equal("车辆唯一性检查", rg["Item_Name_1"]);
+            Assert.Equal("车辆外观检查", rg["Item_Name_3"]);
+            Assert.Equal("不合格", rg["Item_3_PD"]);
+            Assert.Equal("左前灯破损", rg["Item_3_Mess"]);
+            Assert.Equal("车辆底盘检验", rg["Item_Name_6"]);
+        }
+
+        [Fact]
+        public void ManualCheckReportMarksTheFailedAndUncheckedItems()
+        {
+            Insert("RESULT_CHASISS_MANUAL", new { JCLSH = Jclsh, RGJYBHGX = "3-左前灯破损,12-,", RGJYBJCX = "20-,", LWCX_PD = "2", BZ_CLWGJC = "左前灯破损", BZ_LWCX = "有违法未处理" });
+            DataSet ds = new AJReport(Vehicle(Jclsh, new { CLZLDH = "K11", JYLBDH = "01", CLXXSJ = "2026-03-01", LJXSLC = "12000" }), true).BindReportResource_RG(Report("AJReport_RG"));
+
+            Assert.Equal("12000", ds.Tables["dtBase"].Rows[0]["LCBDS"]);
+            DataRow pd = ds.Tables["dtPD"].Rows[0];
+            Assert.Equal("×", pd["PD_3"]);
+            Assert.Equal("×", pd["PD_12"]);
+            Assert.Equal("○", pd["PD_1"]);
+            Assert.Equal("-", pd["PD_20"]);
+            Assert.Equal("-", pd["PD_7"]);
+            Assert.Equal("×", pd["PD_LW"]);
+            Assert.Equal("左前灯破损,有违法未处理", pd["RGJY"]);
+        }
+    }
+}
