@@ -70,6 +70,40 @@ namespace WelriRex.Tests
         }
 
         [Fact]
+        public void AllPassingItemsGiveThePassVerdictAndEachSuggestionItsOwnLine()
+        {
+            Manual(Jclsh, "1");
+            Insert("BGD_SUGGEST", new { JCLSH = Jclsh, SingleFlag = "True", SuggestItems = "3,7," });
+            Insert("BGD_SUGGEST", new { JCLSH = Jclsh, SingleFlag = "False", SuggestItems = "9," });
+            Insert("CONST_DEFINE_WEB", new { ID = 3, Remark = "定期保养" });
+            Insert("CONST_DEFINE_WEB", new { ID = 7, Remark = "检查制动系统" });
+
+            DataSet ds;
+            var failed = Bind(new AJReport(Vehicle(Jclsh, new { CLXXSJ = "2026-03-01" }), true), out ds);
+
+            Assert.Empty(failed);
+            Assert.Equal("合格", ds.Tables["dtBase"].Rows[0]["JY_Mess"]);
+            Assert.Equal("定期保养\r\n检查制动系统\r\n", ds.Tables["dtBase"].Rows[0]["JYJH"]);
+        }
+
+        [Fact]
+        public void RetestRecordsAreMergedOverTheFirstInspection()
+        {
+            Vehicle("A20260301001-01", new { CLXXSJ = "2026-03-01" });
+            Insert("RESULT_BRAKE", new { JCLSH = "A20260301001-01", EZZDLV = "40", EZZDLVBZ = "50", EZZDLV_PD = "2", EZBPHLV = "8", EZBPHLVBZ = "24", EZBPHLV_PD = "1" });
+            Insert("RESULT_BRAKE", new { JCLSH = "A20260301001-02", EZZDLV = "55", EZZDLV_PD = "1" });
+            Manual("A20260301001-01", "2");
+            Manual("A20260301001-02", "1");
+
+            DataSet ds;
+            var failed = Bind(new AJReport(Vehicle("A20260301001-02", new { CLXXSJ = "2026-03-02" }), false), out ds);
+
+            Assert.Empty(failed);
+            Assert.Equal("55 / 8", ds.Tables["DtYQ"].Rows[0]["Data_1"]);
+            Assert.Equal("合格", ds.Tables["dtRG"].Rows[0]["Item_3_PD"]);
+        }
+
+        [Fact]
         public void ManualCheckReportMarksTheFailedAndUncheckedItems()
         {
             Insert("RESULT_CHASISS_MANUAL", new { JCLSH = Jclsh, RGJYBHGX = "3-左前灯破损,12-,", RGJYBJCX = "20-,", LWCX_PD = "2", BZ_CLWGJC = "左前灯破损", BZ_LWCX = "有违法未处理" });
