@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using DBUtility;
 using Xunit;
 
 namespace WelriRex.Tests
@@ -118,6 +119,99 @@ namespace WelriRex.Tests
             Assert.Equal("-", pd["PD_7"]);
             Assert.Equal("×", pd["PD_LW"]);
             Assert.Equal("左前灯破损,有违法未处理", pd["RGJY"]);
+        }
+
+        [Fact]
+        public void SlmtReportFillsBaseBrakeLampAndIdleTables()
+        {
+            DbHelper.ExecuteSql("update INSPECTION_STATION_INFO set LICENSE_NO='RZ-01'");
+            Insert("RESULT_OVERALLSIZE", new { JCLSH = Jclsh, ZCSCWKCCCD = "4500", ZCSCWKCCKD = "1800", ZCSCWKCCGD = "1500", ZCWKCC_PD = "1" });
+            Insert("RESULT_KERBMASS", new { JCLSH = Jclsh, SCZBZL = "1480", ZBZL_PD = "1" });
+            Insert("RESULT_BRAKE", new { JCLSH = Jclsh, YZZLZ = "520", YZZDLV = "65", YZZDLV_PD = "1", EZZDLV = "40", EZZDLV_PD = "2" });
+            Insert("RESULT_LAMP", new { JCLSH = Jclsh, ZWDYGGQ = "18000", ZWDYGGQ_PD = "1", YWDYGGQ = "9000", YWDYGGQ_PD = "2" });
+            Insert("RESULT_SDS", new { JCLSH = Jclsh, DSCO = "0.3", DSHC = "50", DSHCXZ = "100", GDSCO = "0.1", GDSCOXZ = "0.3", GDSHC = "20", GDSHCXZ = "100", DSCO_PD = "2", GDSCO_PD = "1" });
+
+            DataSet ds = new AJReport(Vehicle(Jclsh, new { QZDZ = "一" }), true).BindReportResource_SLMT(Report("AJReport_SLMT"));
+
+            DataRow jbxx = ds.Tables["JBXX"].Rows[0];
+            Assert.Equal("一灯远光", jbxx["QZDZ"]);
+            Assert.Equal("RZ-01", jbxx["RZBH"]);
+            Assert.Equal("4500×1800×1500", jbxx["CLWKCC"]);
+            Assert.Equal("1480", jbxx["ZBZLCLZ"]);
+            DataRow jyjg = ds.Tables["JYJG"].Rows[0];
+            Assert.Equal("520", jyjg["QLZLH"]);
+            Assert.Equal("合格", jyjg["QL_PD"]);
+            Assert.Equal("不合格", jyjg["HL_PD"]);
+            Assert.Equal("-", jyjg["ZC_PD"]);
+            DataRow lamp = ds.Tables["LAMP"].Rows[0];
+            Assert.Equal("9000", lamp["YDYGFGQD"]);
+            Assert.Equal("不合格", lamp["YD_PD"]);
+            Assert.Equal("0.3", ds.Tables["SDS"].Rows[0]["DSCO"]);
+            Assert.Equal("1", ds.Tables["SDS"].Rows[0]["DS_PD"]);
+        }
+
+        [Fact]
+        public void InstrumentReportFillsAxleLampAndOtherTables()
+        {
+            Insert("RESULT_BRAKE", new { JCLSH = Jclsh, YZZLZ = "520", YZZDLV = "65", YZZDLV_PD = "1", EZZDLV = "40", EZZDLV_PD = "2", ZCZDLV = "62", ZCZDLV_PD = "1" });
+            Insert("RESULT_LAMP", new { JCLSH = Jclsh, ZWDYGGQ = "12000", ZWDYGGQ_PD = "2", ZWDZ_PD = "2" });
+            Insert("RESULT_SIDESLIP", new { JCLSH = Jclsh, QQCHSCZ = "2.1", QQCH_PD = "1", CHJCCS = "1" });
+            Insert("RESULT_SPEED", new { JCLSH = Jclsh, SCSD = "38.5", SD_PD = "1" });
+
+            DataSet ds = new AJReport(Vehicle(Jclsh, new { GLCJCLSH = "", ZCZWZ = "1,2,", ZXZXJXS = "独立", JCXH = 6 }), true).BindReportSource_YQ(Report("AJReport_YQ"));
+
+            DataRow dtBase = ds.Tables["dtBase"].Rows[0];
+            Assert.Equal("1,2", dtBase["ZCZWZ"]);
+            Assert.Equal("独立悬架", dtBase["ZXZXJXS"]);
+            Assert.Equal("2", dtBase["JCXH"]);
+            Assert.Equal("东路1号", dtBase["STATION_ADDRESS"]);
+            Assert.Equal("0101234", dtBase["STATION_TEL"]);
+            Assert.Equal("520", ds.Tables["dtYZ"].Rows[0]["YZZLZ"]);
+            Assert.Equal("合格", ds.Tables["dtYZ"].Rows[0]["YZZDLV_PD"]);
+            Assert.Equal("40", ds.Tables["dtEZ"].Rows[0]["EZZDLV"]);
+            Assert.Equal("不合格", ds.Tables["dtEZ"].Rows[0]["EZZDLV_PD"]);
+            Assert.Equal("62", ds.Tables["dtBrake"].Rows[0]["ZCZDLV"]);
+            Assert.Equal("12000", ds.Tables["dtLampZW"].Rows[0]["ZWDYGGQ"]);
+            Assert.Equal("不合格", ds.Tables["dtLampZW"].Rows[0]["ZWZPD"]);
+            DataRow others = ds.Tables["dtOthers"].Rows[0];
+            Assert.Equal("2.1", others["QQCHSCZ"]);
+            Assert.Equal("合格", others["QQCH_PD"]);
+            Assert.Equal("38.5", others["SCSD"]);
+            Assert.Equal(DBNull.Value, others["ZCZDResult"]);
+        }
+
+        [Fact]
+        public void ParkingOnTheSlopeIsShownOnlyWhenTheVehicleRecordAsksForIt()
+        {
+            Insert("RESULT_ROAD", new { JCLSH = Jclsh, LSZD_PD = "1", LSZC_PD = "2", LSZDJL = "5.2", LSZDPPQK = "2" });
+            Insert("RESULT_ROAD", new { JCLSH = "A20260301002", LSZD_PD = "1", LSZC_PD = "2" });
+            Insert("LOGIN_VEHICLE_INFO", new { VEHICLEID = "02A12345", SFPDZC = "1" });
+            Insert("LOGIN_VEHICLE_INFO", new { VEHICLEID = "02B12345", SFPDZC = "2" });
+
+            DataSet ds = new AJReport(Vehicle(Jclsh, new { GLCJCLSH = "", ZCZWZ = "", JYXM = "R1,R2,", ZZL = "1800" }), true).BindReportSource_YQ(Report("AJReport_YQ"));
+            DataRow others = ds.Tables["dtOthers"].Rows[0];
+            Assert.Equal("溜坡", others["LS_ZCPD"]);
+            Assert.Equal("左跑偏", others["LS_ZDWDX"]);
+            Assert.Equal("制动距离(m):5.2,坡度驻车：在20%坡度上正反向停车保持5min固定不变。", others["LSZDXN"]);
+
+            ds = new AJReport(Vehicle("A20260301002", new { HPHM = "B12345", GLCJCLSH = "", ZCZWZ = "", JYXM = "R2,", ZZL = "1600" }), true).BindReportSource_YQ(Report("AJReport_YQ"));
+            others = ds.Tables["dtOthers"].Rows[0];
+            Assert.Equal(DBNull.Value, others["LS_ZCPD"]);
+            Assert.Equal(DBNull.Value, others["LS_ZDWDX"]);
+            Assert.Equal("坡度驻车：在15%坡度上正反向停车保持5min固定不变。", others["LSZDXN"]);
+        }
+
+        [Fact]
+        public void TrailerTakesItsWholeVehicleBrakeVerdictFromTheTractorsRun()
+        {
+            Insert("RESULT_BRAKE", new { JCLSH = "A20260301009", ZCZDLV_PD = "2" });
+            Insert("RESULT_BRAKE", new { JCLSH = "A202603G001", ZCZDLV_PD = "1" });
+
+            DataSet ds = new AJReport(Vehicle("A202603G001", new { CLZLDH = "G11", SFSQCLC = "1", GLCJCLSH = "A20260301009", GLCHPHM = "A99999", ZCZWZ = "" }), true).BindReportSource_YQ(Report("AJReport_YQ"));
+
+            DataRow others = ds.Tables["dtOthers"].Rows[0];
+            Assert.Equal("不合格", others["ZCZDResult"]);
+            Assert.Equal("主车号牌:A99999", others["Remark"]);
         }
     }
 }
