@@ -321,6 +321,156 @@ namespace WelriRex
             DataTable dtOthers = GetDataTableEJ_Others(ds.Tables["dtOthers"]);
             return ds;
         }
+
+        /// <summary>
+        /// The inspection's base row, as the comprehensive report fills dtBase.
+        /// </summary>
+        public DataTable GetDataTableEJ_Base(DataTable dtBase)
+        {
+            return GetDataTableReport_Base(dtBase);
+        }
+
+        /// <summary>
+        /// The station's row.
+        /// </summary>
+        public DataTable GetDataTableEJ_JCZ(DataTable dtJCZ)
+        {
+            return AddEJRow(dtJCZ, StationInfo);
+        }
+
+        /// <summary>
+        /// The per-axle brake values and verdicts.
+        /// </summary>
+        public DataTable GetDataTableEJ_BrakeD(DataTable dtBrakeD)
+        {
+            return AddEJRow(dtBrakeD, GetEJModel(new RESULT_BRAKE_ZJ_BLL()));
+        }
+
+        /// <summary>
+        /// The road test values and verdicts.
+        /// </summary>
+        public DataTable GetDataTableEJ_LS(DataTable dtLS)
+        {
+            return AddEJRow(dtLS, GetEJModel(new RESULT_ROAD_BLL()));
+        }
+
+        /// <summary>
+        /// The emission values and the two verdicts (gasoline, diesel). A method with no record of
+        /// its own in lstJCLSH is taken from the emission inspection GetPQJCLSH finds.
+        /// </summary>
+        public DataTable GetDataTableEJ_PF(DataTable dtPF)
+        {
+            RESULT_SDS model_SDS = GetEJModel(new RESULT_SDS_BLL());
+            if (string.IsNullOrEmpty(model_SDS.JCLSH))
+                model_SDS = Get_RESULT_SDS(GetPQJCLSH("X1"));
+            RESULT_ASM model_ASM = GetEJModel(new RESULT_ASM_BLL());
+            if (string.IsNullOrEmpty(model_ASM.JCLSH))
+                model_ASM = Get_RESULT_ASM(GetPQJCLSH("X2"));
+            RESULT_VMAS model_VMAS = GetEJModel(new RESULT_VMAS_BLL());
+            if (string.IsNullOrEmpty(model_VMAS.JCLSH))
+                model_VMAS = Get_RESULT_VMAS(GetPQJCLSH("X3"));
+            RESULT_ZYJS model_ZYJS = GetEJModel(new RESULT_ZYJS_BLL());
+            if (string.IsNullOrEmpty(model_ZYJS.JCLSH))
+                model_ZYJS = Get_RESULT_ZYJS(GetPQJCLSH("X4"));
+            if (string.IsNullOrEmpty(model_ZYJS.JCLSH))
+                model_ZYJS = Get_RESULT_ZYJS(GetPQJCLSH("X6"));
+            RESULT_LD model_LD = GetEJModel(new RESULT_LD_BLL());
+            if (string.IsNullOrEmpty(model_LD.JCLSH))
+                model_LD = Get_RESULT_LD(GetPQJCLSH("X5"));
+
+            AddEJRow(dtPF, model_SDS, model_VMAS, model_ZYJS, model_LD);
+            DataRow drPF = dtPF.Rows[dtPF.Rows.Count - 1];
+            string[] wtgk = { model_ASM.CO5025JG, model_ASM.HC5025JG, model_ASM.NO5025JG, model_ASM.CO2540JG, model_ASM.HC2540JG, model_ASM.NO2540JG };
+            for (int i = 0; i < wtgk.Length; i++)
+            {
+                if (!string.IsNullOrEmpty(wtgk[i]))
+                    drPF["WTGK_" + (i + 1)] = wtgk[i];
+            }
+            drPF["strQYCWQ_PD"] = GetPDResult(GetEJTestedPD(model_SDS.SDS_PD, model_ASM.ASM_PD, model_VMAS.VMAS_PD));
+            drPF["strZYJS_PD"] = GetPDResult(GetEJTestedPD(model_ZYJS.ZYJS_PD, model_LD.LD_PD));
+            return dtPF;
+        }
+
+        /// <summary>
+        /// The headlamp values and verdicts.
+        /// </summary>
+        public DataTable GetDataTableEJ_Lamp(DataTable dtLamp)
+        {
+            return AddEJRow(dtLamp, GetEJModel(new RESULT_LAMP_ZJ_BLL()));
+        }
+
+        /// <summary>
+        /// The speedometer, side slip and horn values and verdicts, and the test images.
+        /// </summary>
+        public DataTable GetDataTableEJ_Others(DataTable dtOthers)
+        {
+            AddEJRow(dtOthers, GetEJModel(new RESULT_SPEED_BLL()), GetEJModel(new RESULT_SIDESLIP_BLL()), GetEJModel(new RESULT_SPEAKER_BLL()));
+            DataRow drOthers = dtOthers.Rows[dtOthers.Rows.Count - 1];
+            RESULT_IMAGE model_IMAGE = GetEJModel(new RESULT_IMAGE_BLL());
+            if (model_IMAGE.Brake_Image != null)
+                drOthers["Image1"] = model_IMAGE.Brake_Image;
+            if (model_IMAGE.Lamp_Image != null)
+                drOthers["Image2"] = model_IMAGE.Lamp_Image;
+            if (model_IMAGE.Power_Image != null)
+                drOthers["Image3"] = model_IMAGE.Power_Image;
+            return dtOthers;
+        }
+
+        /// <summary>
+        /// The records of lstJCLSH merged as GetDataTablesYQ_XN merges them: the first record, with
+        /// each later one mapped onto it.
+        /// </summary>
+        private T GetEJModel<T>(BaseBLL<T> bll) where T : new()
+        {
+            T model = new T();
+            ModelReflection mr = new ModelReflection();
+            for (int i = 0; i < lstJCLSH.Count; i++)
+            {
+                T retest = bll.GetModel(lstJCLSH[i]);
+                if (i == 0)
+                {
+                    model = retest;
+                }
+                mr.AutoMapping(retest, model);
+            }
+            return model;
+        }
+
+        /// <summary>
+        /// Adds a row started with Nothing that holds each model's text values under the columns
+        /// of the same name; a verdict column (ending in _PD) holds its GetPDResult text.
+        /// </summary>
+        private DataTable AddEJRow(DataTable dt, params object[] models)
+        {
+            DataRow dr = SetDataTableDefaultValue(ref dt, Nothing);
+            foreach (object model in models)
+            {
+                foreach (System.Reflection.PropertyInfo property in model.GetType().GetProperties())
+                {
+                    string value = property.GetValue(model, null) as string;
+                    if (dt.Columns.Contains(property.Name) && !string.IsNullOrEmpty(value))
+                    {
+                        dr[property.Name] = property.Name.EndsWith("_PD") ? GetPDResult(value) : value;
+                    }
+                }
+            }
+            dt.Rows.Add(dr);
+            return dt;
+        }
+
+        /// <summary>
+        /// The first verdict code of a method that was tested (neither empty nor "0"), in the
+        /// order given; "" when none was.
+        /// </summary>
+        private string GetEJTestedPD(params string[] codes)
+        {
+            foreach (string code in codes)
+            {
+                if (!string.IsNullOrEmpty(code) && code.Trim() != "0")
+                    return code;
+            }
+            return "";
+        }
         #endregion
         #region 待定
         /// <summary>

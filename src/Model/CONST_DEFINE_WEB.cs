@@ -4,5 +4,6 @@ namespace Model
     {
         public int ID { get; set; }
         public string Remark { get; set; }
+        public string ValueOfName { get; set; }
     }
 }

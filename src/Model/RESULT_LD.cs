@@ -2,6 +2,7 @@ namespace Model
 {
     public class RESULT_LD
     {
+        public string JCLSH { get; set; }
         public string GLJG { get; set; }
         public string GLXZ { get; set; }
         public string GL_PD { get; set; }

@@ -5,6 +5,7 @@ namespace Model
         public string JCLSH { get; set; }
         public string AJLSH { get; set; }
         public string BSXLX { get; set; }
+        public string BZZXS { get; set; }
         public string CCDJRQ { get; set; }
         public string CCRQ { get; set; }
         public string CHZHQQK { get; set; }
@@ -13,19 +14,28 @@ namespace Model
         public string CLZLDH { get; set; }
         public string CLZZCS { get; set; }
         public string CSC { get; set; }
+        public string CSG { get; set; }
+        public string CSK { get; set; }
+        public string CSYS { get; set; }
         public string CYS { get; set; }
         public string DLY { get; set; }
         public string DPXH { get; set; }
         public string DWS { get; set; }
+        public string EDGL { get; set; }
+        public string EDNJ { get; set; }
+        public string EDNJZS { get; set; }
         public string FDJGS { get; set; }
         public string FDJH { get; set; }
         public string FDJPL { get; set; }
         public string FDJXH { get; set; }
         public string FDJZZCS { get; set; }
+        public string GCLBGD { get; set; }
         public string GLCHPHM { get; set; }
         public string GLCJCLSH { get; set; }
         public string GXRQ { get; set; }
         public string GYFS { get; set; }
+        public string HCCSXS { get; set; }
+        public string HDZH { get; set; }
         public string HPHM { get; set; }
         public string HPYS { get; set; }
         public string HPZL { get; set; }
@@ -37,7 +47,9 @@ namespace Model
         public string JYLB { get; set; }
         public string JYLBDH { get; set; }
         public string JYXM { get; set; }
+        public string KCLXDJ { get; set; }
         public string LJXSLC { get; set; }
+        public string LTGGLX { get; set; }
         public string LTQY { get; set; }
         public string LXDH { get; set; }
         public string LXDZ { get; set; }
@@ -45,6 +57,7 @@ namespace Model
         public string PPXH { get; set; }
         public string PQHCLZZ { get; set; }
         public string QDXS { get; set; }
+        public string QDZKZZL { get; set; }
         public string QDZWZ { get; set; }
         public string QZDZ { get; set; }
         public string RLLB { get; set; }
@@ -58,14 +71,21 @@ namespace Model
         public string WGJYY { get; set; }
         public string WQCZY { get; set; }
         public string XH { get; set; }
+        public string XZQY { get; set; }
         public string YCY { get; set; }
         public string YGGSNFKT { get; set; }
+        public string YWLX { get; set; }
+        public string YYZH { get; set; }
+        public string YZLJ { get; set; }
         public string ZBZL { get; set; }
+        public string ZCLBGD { get; set; }
         public string ZCZWZ { get; set; }
+        public string ZJLSH { get; set; }
         public string ZXZLXDH { get; set; }
         public string ZXZXJXS { get; set; }
         public string ZXZXJXSDH { get; set; }
         public string ZZL { get; set; }
         public string ZZS { get; set; }
+        public string Z_RESULT { get; set; }
     }
 }

@@ -2,6 +2,7 @@ namespace Model
 {
     public class RESULT_ZYJS
     {
+        public string JCLSH { get; set; }
         public string ZYJSDQY { get; set; }
         public string ZYJSDSZS { get; set; }
         public string ZYJSJG1 { get; set; }

@@ -1,0 +1,71 @@
+namespace Model
+{
+    public class RESULT_LAMP_ZJ
+    {
+        public string DGGQXZ { get; set; }
+        public string JGCZPYXZSX { get; set; }
+        public string JGCZPYXZXX { get; set; }
+        public string JGYDYPXZ { get; set; }
+        public string JGYDZPXZ { get; set; }
+        public string JGZDYPXZ { get; set; }
+        public string JGZDZPXZ { get; set; }
+        public string YGCZPYXZSX { get; set; }
+        public string YGCZPYXZXX { get; set; }
+        public string YGYDYPXZ { get; set; }
+        public string YGYDZPXZ { get; set; }
+        public string YGZDYPXZ { get; set; }
+        public string YGZDZPXZ { get; set; }
+        public string YNDJGCZPY { get; set; }
+        public string YNDJGCZPY_PD { get; set; }
+        public string YNDJGDG { get; set; }
+        public string YNDJGSPPYL { get; set; }
+        public string YNDJGSPPY_PD { get; set; }
+        public string YNDYGCZPY { get; set; }
+        public string YNDYGCZPY_PD { get; set; }
+        public string YNDYGDG { get; set; }
+        public string YNDYGGQ { get; set; }
+        public string YNDYGGQ_PD { get; set; }
+        public string YNDYGSPPYL { get; set; }
+        public string YNDYGSPPY_PD { get; set; }
+        public string YNDZ_PD { get; set; }
+        public string YWDJGCZPY { get; set; }
+        public string YWDJGCZPY_PD { get; set; }
+        public string YWDJGDG { get; set; }
+        public string YWDJGSPPYL { get; set; }
+        public string YWDJGSPPY_PD { get; set; }
+        public string YWDYGCZPY { get; set; }
+        public string YWDYGCZPY_PD { get; set; }
+        public string YWDYGDG { get; set; }
+        public string YWDYGGQ { get; set; }
+        public string YWDYGGQ_PD { get; set; }
+        public string YWDYGSPPYL { get; set; }
+        public string YWDYGSPPY_PD { get; set; }
+        public string YWDZ_PD { get; set; }
+        public string ZNDJGCZPY { get; set; }
+        public string ZNDJGCZPY_PD { get; set; }
+        public string ZNDJGDG { get; set; }
+        public string ZNDJGSPPYL { get; set; }
+        public string ZNDJGSPPY_PD { get; set; }
+        public string ZNDYGCZPY { get; set; }
+        public string ZNDYGCZPY_PD { get; set; }
+        public string ZNDYGDG { get; set; }
+        public string ZNDYGGQ { get; set; }
+        public string ZNDYGGQ_PD { get; set; }
+        public string ZNDYGSPPYL { get; set; }
+        public string ZNDYGSPPY_PD { get; set; }
+        public string ZNDZ_PD { get; set; }
+        public string ZWDJGCZPY { get; set; }
+        public string ZWDJGCZPY_PD { get; set; }
+        public string ZWDJGDG { get; set; }
+        public string ZWDJGSPPYL { get; set; }
+        public string ZWDJGSPPY_PD { get; set; }
+        public string ZWDYGCZPY { get; set; }
+        public string ZWDYGCZPY_PD { get; set; }
+        public string ZWDYGDG { get; set; }
+        public string ZWDYGGQ { get; set; }
+        public string ZWDYGGQ_PD { get; set; }
+        public string ZWDYGSPPYL { get; set; }
+        public string ZWDYGSPPY_PD { get; set; }
+        public string ZWDZ_PD { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model
+{
+    public class VEHICLE_DISPATCH
+    {
+        public string JCLSH { get; set; }
+    }
+}
