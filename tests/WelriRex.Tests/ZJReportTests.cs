@@ -42,5 +42,111 @@ namespace WelriRex.Tests
             Assert.Equal("A12345", stored.HPHM);
             Assert.Equal("B1,", stored.JYXM);
         }
+
+        private static void Manual(string jclsh, string rgjybhgx)
+        {
+            Insert("RESULT_CHASISS_MANUAL_ZJ", new
+            {
+                JCLSH = jclsh, RGJYBHGX = rgjybhgx, DGJYBHGX = "", RGJYBJCX = "20,", DGJYBJCX = "", LTHWSD = "8,9;7,7",
+                MCBL = "1,1,0,", CSBMTZ = "0,1", PSZDQ_PD = "1", ZDJXZDTZZZ_PD = "10", AQD_PD = "2", YSKQGZHYSFLZZ_PD = "0",
+                XSGNXXZZ_PD = "0", FDJCNZDMHZZ_PD = "0", HSQHQTFZZZ_PD = "0", ZDFBSZZ_PD = "0", ZWXLT_PD = "0", WXDWXTCZZD_PD = "0",
+                LTHWSD_PD = "1", CSYJSSL_PD = "0", CSBMTZ_PD = "0", MCBL_PD = "0", DCBWGDC_PD = "0", ZXPZDZYZDL_PD = "0",
+            });
+        }
+
+        [Fact]
+        public void ManualCheckReportMarksFailedAndUnjudgedItems()
+        {
+            Manual(Jclsh, "3,12,");
+            Insert("RESULT_OVERALLSIZE", new { JCLSH = Jclsh, ZCSCWKCCCD = "4500" });
+            DataSet ds = new ZJReport(Car(), true).BindReportResource_RG(Report("ZJReport_RG"));
+
+            Assert.Equal("ZJ01", ds.Tables["dtBase"].Rows[0]["BGDBH"]);
+            DataRow rg = ds.Tables["dtRG"].Rows[0];
+            Assert.Equal("×", rg["3_PD"]);
+            Assert.Equal("×", rg["12_PD"]);
+            Assert.Equal("○", rg["4_PD"]);
+            Assert.Equal("不判定", rg["20_PD"]);
+            Assert.Equal("-", rg["90_PD"]);
+            DataRow sj = ds.Tables["dtSJ"].Rows[0];
+            Assert.Equal("8,9", sj["LTHWSD_ZXL"]);
+            Assert.Equal("√", sj["MCBL_SFWH"]);
+            Assert.Equal("√", sj["CSBMTZ_PS_1"]);
+            Assert.Equal("4500", sj["ZCSCWKCCCD"]);
+        }
+
+        [Fact]
+        public void TechnicalGradeReportGradesTheManualItems()
+        {
+            Manual(Jclsh, "15,");
+            Insert("OUTLOOK_CHASISS_SUBITEM", new { APPLYCLASS = "2", MITEMID = 3, MID = "15", JSDJPDNUM = "30" });
+            Insert("OUTLOOK_CHASISS_SUBITEM", new { APPLYCLASS = "2", MITEMID = 4, MID = "20", JSDJPDNUM = "25" });
+            DataSet ds = new ZJReport(Car(jylbdh: "12,"), true).BindReportResource_JSDJPD(Report("ZJReport_JSDJPD"));
+
+            Assert.Equal("A12345", ds.Tables["dtBase"].Rows[0]["HPHM"]);
+            DataRow pd = ds.Tables["dtPD"].Rows[0];
+            Assert.Equal("合格", pd["PD_1"]);
+            Assert.Equal("一级", pd["PD_2"]);
+            Assert.Equal("不合格", pd["PD_9"]);
+            Assert.Equal("○", pd["PD_11"]);
+            Assert.Equal("×", pd["PD_30"]);
+            Assert.Equal("不判定", pd["PD_25"]);
+            Assert.Equal(Jclsh, ds.Tables["dtOthers"].Rows[0]["JCLSH"]);
+        }
+
+        [Fact]
+        public void VehicleCategoryFollowsTypeSeatsAndMass()
+        {
+            string[][] cases =
+            {
+                new[] { "K33", "9", "1800", "M1" }, new[] { "K21", "10", "5000", "M2" }, new[] { "K11", "30", "5001", "M3" },
+                new[] { "H31", "2", "3500", "N1" }, new[] { "H21", "2", "3501", "N2" }, new[] { "H11", "2", "12001", "N3" },
+                new[] { "B11", "0", "750", "O1" }, new[] { "B21", "0", "3500", "O2" }, new[] { "B31", "0", "10000", "O3" },
+                new[] { "B11", "0", "10001", "O4" }, new[] { "M21", "2", "300", "None" },
+            };
+            for (int i = 0; i < cases.Length; i++)
+            {
+                string jclsh = (cases[i][0][0] == 'B' ? "Z202603G" : "Z2026030") + i.ToString("d4");
+                ZJReport report = new ZJReport(Vehicle(jclsh, new { CLZLDH = cases[i][0], CYS = cases[i][1], ZZL = cases[i][2] }), true);
+                Assert.Equal(cases[i][3], report.ZJ_CLZL_TYPE.ToString());
+            }
+        }
+
+        [Fact]
+        public void VerdictComesFromTheDefectCounts()
+        {
+            Brake(Jclsh, "2");
+            DataSet ds = new ZJReport(Car(), true).BindReportResource_Report(Report("ZJReport_Report"));
+            Assert.Equal("不合格", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
+            Assert.Equal("2", new RESULT_VEHICLE_INFO_BLL().GetModel(Jclsh).Z_RESULT);
+
+            Brake("Z20260301002", "1", "15");
+            ds = new ZJReport(Car("Z20260301002", "12,"), true).BindReportResource_Report(Report("ZJReport_Report"));
+            Assert.Equal("一级", ds.Tables["dtYQ_PD"].Rows[0]["BG_PD_2"]);
+            Assert.Equal("经检验，该车符合JT/T198的相关技术要求，技术等级评为一级车辆", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
+
+            Brake("Z20260301003", "1", "22");
+            ds = new ZJReport(Car("Z20260301003", "12,"), true).BindReportResource_Report(Report("ZJReport_Report"));
+            Assert.Equal("二级", ds.Tables["dtYQ_PD"].Rows[0]["BG_PD_2"]);
+            Assert.Equal("经检验，该车符合JT/T198的相关技术要求，技术等级评为二级车辆", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
+
+            Brake("Z20260301004", "2", "15");
+            ds = new ZJReport(Car("Z20260301004", "12,"), true).BindReportResource_Report(Report("ZJReport_Report"));
+            Assert.Equal("经检验，该车不符合JT/T198的相关技术要求，技术等级评为不合格车辆", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
+        }
+
+        [Fact]
+        public void GradedVerdictCodesMapToTheirMarks()
+        {
+            ZJReport report = new ZJReport(Car(), true);
+            Assert.Equal("合格", report.GetPDResultDJ(" 1"));
+            Assert.Equal("不合格", report.GetPDResultDJ("2"));
+            Assert.Equal("未检", report.GetPDResultDJ("0"));
+            Assert.Equal("不判定", report.GetPDResultDJ("3"));
+            Assert.Equal("一级", report.GetPDResultDJ("10"));
+            Assert.Equal("二级", report.GetPDResultDJ("11"));
+            Assert.Equal("-", report.GetPDResultDJ("7"));
+            Assert.Equal("-", report.GetPDResultDJ(" "));
+        }
     }
 }
