@@ -148,5 +148,82 @@ namespace WelriRex.Tests
             Assert.Equal("-", report.GetPDResultDJ("7"));
             Assert.Equal("-", report.GetPDResultDJ(" "));
         }
+
+        /// <summary>
+        /// A gasoline car whose double-idle test ran as its own emission inspection, found
+        /// through the dispatch record; with a failing left headlamp.
+        /// </summary>
+        private static RESULT_VEHICLE_INFO CarWithEmissionInspection(int updatedDaysAgo)
+        {
+            Brake(Jclsh, "1");
+            Insert("RESULT_LAMP_ZJ", new { JCLSH = Jclsh, ZWDZ_PD = "2", ZWDYGGQ = "12000", ZWDYGGQ_PD = "2", YWDYGGQ = "18000", YWDYGGQ_PD = "1" });
+            Insert("RESULT_SPEED", new { JCLSH = Jclsh, SCSD = "38.5", SD_PD = "1" });
+            Insert("CONST_DEFINE_WEB", new { ID = 1, Code = "FJRQ", ValueOfName = "3" });
+            Insert("VEHICLE_DISPATCH", new { ID = 1, VEHICLEID = "02A12345", JCLSH = "P20260301007", JYXM = "X1,", JCZT_STATUS = 4, GXRQ = System.DateTime.Now.AddDays(-updatedDaysAgo).ToString("yyyy-MM-dd HH:mm:ss") });
+            Insert("RESULT_SDS", new { JCLSH = "P20260301007", DSCO = "0.3", DSHC = "50", GDSCO = "0.1", GDSHC = "20", SDS_PD = "1" });
+            return Car(jyxm: "B1,H1,X1,");
+        }
+
+        [Fact]
+        public void InstrumentReportFillsItsTablesAndGathersTheFailedItems()
+        {
+            DataSet ds = new ZJReport(CarWithEmissionInspection(20), true).BindReportResource_YQ(Report("ZJReport_YQ"));
+
+            Assert.Equal("A12345", ds.Tables["dtBase"].Rows[0]["ZC_HPHM"]);
+            Assert.Equal("65", ds.Tables["dtBrakeD"].Rows[0]["YZZDLV"]);
+            Assert.Equal("合格", ds.Tables["dtBrakeD"].Rows[0]["YZZDLV_PD"]);
+            Assert.Equal("12000*", ds.Tables["dtLamp"].Rows[0]["ZWDYGGQ"]);
+            Assert.Equal("不合格", ds.Tables["dtLamp"].Rows[0]["ZWDYGGQ_PD"]);
+            Assert.Equal("0.3", ds.Tables["dtPF"].Rows[0]["DSCO"]);
+            Assert.Equal("○", ds.Tables["dtPF"].Rows[0]["strQYCWQ_PD"]);
+            Assert.Equal("左外灯远光光强不合格、", ds.Tables["dtOthers"].Rows[0]["FailItems"]);
+            Assert.Equal("38.5", ds.Tables["dtOthers"].Rows[0]["SCSD"]);
+        }
+
+        [Fact]
+        public void EmissionInspectionCountsOnlyWithinTheRetestPeriod()
+        {
+            DataSet ds = new ZJReport(CarWithEmissionInspection(120), true).BindReportResource_YQ(Report("ZJReport_YQ"));
+
+            Assert.Equal("-", ds.Tables["dtPF"].Rows[0]["DSCO"]);
+            Assert.Equal("-", ds.Tables["dtPF"].Rows[0]["strQYCWQ_PD"]);
+        }
+
+        [Fact]
+        public void MaintenanceReportHoldsValuesVerdictsAndTheStation()
+        {
+            Insert("RESULT_ASM", new { JCLSH = Jclsh, CO5025JG = "0.2", ASM_PD = "2" });
+            DataSet ds = new ZJReport(CarWithEmissionInspection(20), true).BindReportResource_EJ(Report("ZJReport_EJ"));
+
+            Assert.Equal("ZJ01", ds.Tables["dtBase"].Rows[0]["ZJLSH"]);
+            Assert.Equal("RZ-01", ds.Tables["dtJCZ"].Rows[0]["LICENSE_NO"]);
+            Assert.Equal("一号站", ds.Tables["dtJCZ"].Rows[0]["STATION_NAME"]);
+            Assert.Equal("65", ds.Tables["dtBrakeD"].Rows[0]["YZZDLV"]);
+            Assert.Equal("合格", ds.Tables["dtBrakeD"].Rows[0]["YZZDLV_PD"]);
+            Assert.Equal("-", ds.Tables["dtBrakeD"].Rows[0]["EZZDLV"]);
+            Assert.Equal("12000", ds.Tables["dtLamp"].Rows[0]["ZWDYGGQ"]);
+            Assert.Equal("不合格", ds.Tables["dtLamp"].Rows[0]["ZWDYGGQ_PD"]);
+            DataRow pf = ds.Tables["dtPF"].Rows[0];
+            Assert.Equal("0.3", pf["DSCO"]);
+            Assert.Equal("0.2", pf["WTGK_1"]);
+            Assert.Equal("合格", pf["strQYCWQ_PD"]);
+            Assert.Equal("-", pf["strZYJS_PD"]);
+            Assert.Equal("38.5", ds.Tables["dtOthers"].Rows[0]["SCSD"]);
+            Assert.Equal("合格", ds.Tables["dtOthers"].Rows[0]["SD_PD"]);
+        }
+
+        [Fact]
+        public void MaintenanceReportMergesRetestsOverTheFirstInspection()
+        {
+            Vehicle("Z20260301001-01", new { JYXM = "B1," });
+            Brake("Z20260301001-01", "2");
+            Insert("RESULT_BRAKE_ZJ", new { JCLSH = "Z20260301001-02", YZZDLV = "66", YZZDLV_PD = "1" });
+            DataSet ds = new ZJReport(Car("Z20260301001-02"), false).BindReportResource_EJ(Report("ZJReport_EJ"));
+
+            DataRow brake = ds.Tables["dtBrakeD"].Rows[0];
+            Assert.Equal("66", brake["YZZDLV"]);
+            Assert.Equal("合格", brake["YZZDLV_PD"]);
+            Assert.Equal("5", brake["YZBPHLV"]);
+        }
     }
 }
