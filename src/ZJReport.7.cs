@@ -438,7 +438,8 @@ namespace WelriRex
 
         /// <summary>
         /// Adds a row started with Nothing that holds each model's text values under the columns
-        /// of the same name; a verdict column (ending in _PD) holds its GetPDResult text.
+        /// of the same name; a verdict column (ending in _PD) holds its GetPDResult text. JCLSH
+        /// stays this inspection's number.
         /// </summary>
         private DataTable AddEJRow(DataTable dt, params object[] models)
         {
@@ -448,7 +449,7 @@ namespace WelriRex
                 foreach (System.Reflection.PropertyInfo property in model.GetType().GetProperties())
                 {
                     string value = property.GetValue(model, null) as string;
-                    if (dt.Columns.Contains(property.Name) && !string.IsNullOrEmpty(value))
+                    if (property.Name != "JCLSH" && dt.Columns.Contains(property.Name) && !string.IsNullOrEmpty(value))
                     {
                         dr[property.Name] = property.Name.EndsWith("_PD") ? GetPDResult(value) : value;
                     }

@@ -204,6 +204,7 @@ namespace WelriRex.Tests
             Assert.Equal("12000", ds.Tables["dtLamp"].Rows[0]["ZWDYGGQ"]);
             Assert.Equal("不合格", ds.Tables["dtLamp"].Rows[0]["ZWDYGGQ_PD"]);
             DataRow pf = ds.Tables["dtPF"].Rows[0];
+            Assert.Equal(Jclsh, pf["JCLSH"]);
             Assert.Equal("0.3", pf["DSCO"]);
             Assert.Equal("0.2", pf["WTGK_1"]);
             Assert.Equal("合格", pf["strQYCWQ_PD"]);
