@@ -17,16 +17,6 @@ namespace SqlServerStandIn
         {
             return new StandInConnection();
         }
-
-        public override DbCommand CreateCommand()
-        {
-            return new StandInCommand();
-        }
-
-        public override DbParameter CreateParameter()
-        {
-            return new SqliteParameter();
-        }
     }
 
     public class StandInConnection : SqliteConnection
@@ -39,21 +29,17 @@ namespace SqlServerStandIn
             CreateFunction("LEN", (string s) => s == null ? (int?)null : s.TrimEnd(' ').Length);
             CreateFunction("LEFT", (string s, int n) => s == null ? null : s.Substring(0, Math.Min(Math.Max(n, 0), s.Length)));
             CreateFunction("GETDATE", () => DateTime.Now.ToString(DateFormat, CultureInfo.InvariantCulture));
-            CreateFunction("DATEADD", (string part, int n, string date) => date == null ? null : DateAdd(part, n, DateTime.Parse(date, CultureInfo.InvariantCulture)).ToString(DateFormat, CultureInfo.InvariantCulture));
+            CreateFunction("DATEADD", (string part, int n, string date) => DateAdd(part, n, date));
         }
 
-        private static DateTime DateAdd(string part, int n, DateTime date)
+        // The reports' SQL adds months only (DATEADD(M, n, date)).
+        private static string DateAdd(string part, int n, string date)
         {
-            switch (part.ToUpperInvariant())
+            if (part.ToUpperInvariant() != "M")
             {
-                case "YY": case "YYYY": case "YEAR": return date.AddYears(n);
-                case "M": case "MM": case "MONTH": return date.AddMonths(n);
-                case "D": case "DD": case "DAY": return date.AddDays(n);
-                case "HH": case "HOUR": return date.AddHours(n);
-                case "MI": case "N": case "MINUTE": return date.AddMinutes(n);
-                case "S": case "SS": case "SECOND": return date.AddSeconds(n);
-                default: throw new ArgumentException("DATEADD datepart not supported: " + part);
+                throw new ArgumentException("DATEADD datepart not supported: " + part);
             }
+            return date == null ? null : DateTime.Parse(date, CultureInfo.InvariantCulture).AddMonths(n).ToString(DateFormat, CultureInfo.InvariantCulture);
         }
 
         protected override DbCommand CreateDbCommand()
