@@ -8,7 +8,7 @@ namespace BLL
 {
     /// <summary>
     /// Reads the rows of the table named as the model class T. Columns map to the model's members
-    /// by name, ignoring case; a null cell leaves the member null.
+    /// by name, ignoring case; a null cell gives "" to a string member and leaves any other null.
     /// </summary>
     public class BaseBLL<T> where T : new()
     {
@@ -61,7 +61,9 @@ namespace BLL
                     PropertyInfo property = typeof(T).GetProperty(column.ColumnName,
                         BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                     object value = dt.Rows[i][column];
-                    if (property != null && value != DBNull.Value)
+                    if (property != null && value == DBNull.Value && property.PropertyType == typeof(string))
+                        property.SetValue(models[i], "");
+                    else if (property != null && value != DBNull.Value)
                     {
                         Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                         property.SetValue(models[i], type == typeof(byte[]) ? value : Convert.ChangeType(value, type));

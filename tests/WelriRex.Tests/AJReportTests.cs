@@ -158,7 +158,7 @@ namespace WelriRex.Tests
             Insert("RESULT_SIDESLIP", new { JCLSH = Jclsh, QQCHSCZ = "2.1", QQCH_PD = "1", CHJCCS = "1" });
             Insert("RESULT_SPEED", new { JCLSH = Jclsh, SCSD = "38.5", SD_PD = "1" });
 
-            DataSet ds = new AJReport(Vehicle(Jclsh, new { GLCJCLSH = "", ZCZWZ = "1,2,", ZXZXJXS = "独立", JCXH = 6 }), true).BindReportSource_YQ(Report("AJReport_YQ"));
+            DataSet ds = new AJReport(Vehicle(Jclsh, new { ZCZWZ = "1,2,", ZXZXJXS = "独立", JCXH = 6 }), true).BindReportSource_YQ(Report("AJReport_YQ"));
 
             DataRow dtBase = ds.Tables["dtBase"].Rows[0];
             Assert.Equal("1,2", dtBase["ZCZWZ"]);
