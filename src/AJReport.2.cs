@@ -199,10 +199,10 @@ namespace WelriRex
 
                       if (!string.IsNullOrEmpty(model_brake.SZJZBPHLV_PD) && Convert.ToInt32(model_brake.SZJZBPHLV_PD) > 0)
                       {
-                          dr_brake[ModelColumnName.SZJZBPHLV.ToString()] = model_brake.SZBPHLV.Trim();
+                          dr_brake[ModelColumnName.SZJZBPHLV.ToString()] = model_brake.SZJZBPHLV.Trim();
                           dr_brake[ModelColumnName.SZJZBPHLVBZ.ToString()] = model_brake.SZBPHLVBZ.Trim();
                           dr_brake[ModelColumnName.SZJZBPHLV_PD.ToString()] = GetPDResult(model_brake.SZJZBPHLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.SZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SZJZBPHLV", "三轴不平衡率", model_brake.SZBPHLV.Trim(), model_brake.SZBPHLVBZ.Trim(), model_brake.SZJZBPHLV_PD.Trim(), ""));
+                          dicYQInfo_18C82.Add(ModelColumnName.SZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SZJZBPHLV", "三轴不平衡率", model_brake.SZJZBPHLV.Trim(), model_brake.SZBPHLVBZ.Trim(), model_brake.SZJZBPHLV_PD.Trim(), ""));
                       }
                   }
                   #endregion

@@ -942,7 +942,7 @@ namespace WelriRex
             {
                 drow["CLWKCC"] = modelParse.ZCSCWKCCCD + "×" + modelParse.ZCSCWKCCKD + "×" + modelParse.ZCSCWKCCGD;
 
-                drow["CLWKCC_PD"] = modelParse.ZCWKCC_PD;
+                drow["CLWKCC_PD"] = GetPDResult(modelParse.ZCWKCC_PD);
                 drow["WKCCDXCS"] = modelParse.WKCCJCCS;
             }
 
@@ -962,7 +962,7 @@ namespace WelriRex
 
             drow["ZBZLCLZ"] = modelParse2.SCZBZL;
             drow["ZBZLDXCS"] = modelParse2.ZBZLJCCS;
-            drow["ZBZL_PD"] = modelParse2.ZBZL_PD;
+            drow["ZBZL_PD"] = modelParse2.ZBZL_PD == null ? null : GetPDResult(modelParse2.ZBZL_PD);
 
 
             RESULT_ROAD_BLL blRoad = new RESULT_ROAD_BLL();

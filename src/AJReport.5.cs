@@ -583,25 +583,25 @@ namespace WelriRex
         /// <summary>
         /// Combines two verdict strings, where 合格 means pass and 不合格 means fail. Checks run in
         /// order and a later match overwrites an earlier one. For example, 合格 with 不合格 gives 不合格,
-        /// and 合格 with null gives 合格.
+        /// and 合格 with null or Nothing (an absent lamp) gives 合格.
         /// </summary>
         private string GetAJResult_YQ(string strPD1, string strPD2)
         {
             // The result stays an empty string when no case matches. This happens when both inputs
-            // are null, or when either input holds any other text.
+            // are null or Nothing, or when either input holds any other text.
             string strPD = "";
             if (strPD1 == "合格" && strPD2 == "合格")
                 strPD = "合格";
             if (strPD1 == "合格" && strPD2 == "不合格")
                 strPD = "不合格";
-            if (strPD1 == "合格" && strPD2 == null)
+            if (strPD1 == "合格" && (strPD2 == null || strPD2 == Nothing))
                 strPD = "合格";
             // Any 不合格 in the first argument gives 不合格, whatever the second argument is.
             if (strPD1 == "不合格" || strPD1 == "不合格")
                 strPD = "不合格";
-            if (strPD1 == null && strPD2 == "不合格")
+            if ((strPD1 == null || strPD1 == Nothing) && strPD2 == "不合格")
                 strPD = "不合格";
-            if (strPD1 == null && strPD2 == "合格")
+            if ((strPD1 == null || strPD1 == Nothing) && strPD2 == "合格")
                 strPD = "合格";
             return strPD;
         }

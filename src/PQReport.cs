@@ -386,8 +386,7 @@ namespace WelriRex
                 dr["CO_PD"] = base.GetPDResult(result_vmas.CO_PD.Trim());
                 dr["HCJG"] = result_vmas.HCJG;
                 dr["NOJG"] = result_vmas.NOJG;
-                // VMAS_PD is derived from CO_PD, passed through this class's GetPDResult.
-                dr["VMAS_PD"] = GetPDResult(result_vmas.CO_PD.Trim());
+                dr["VMAS_PD"] = GetPDResult(result_vmas.VMAS_PD.Trim());
                 // PDFS selects how HC and NO are judged. 1 uses the combined HC+NO limit and puts
                 // "-" in the separate columns. 0 uses separate limits and puts "-" in the combined
                 // columns. Any other number leaves both sets unwritten, and non-numeric text
@@ -408,8 +407,7 @@ namespace WelriRex
                     dr["HCXZ"] =result_vmas.HCXZ;
                     dr["NOXZ"] = result_vmas.NOXZ; 
                     dr["HC_PD"] =base.GetPDResult(result_vmas.HC_PD.Trim());
-                    // NO_PD is filled from the CO_PD code.
-                    dr["NO_PD"] = base.GetPDResult(result_vmas.CO_PD.Trim());
+                    dr["NO_PD"] = base.GetPDResult(result_vmas.NO_PD.Trim());
                     dr["HC_NOJG"] = "-";
                     dr["HC_NOXZ"] = "-";
                     dr["HC_NO_PD"] = "-";

@@ -38,8 +38,13 @@ namespace WelriRex.Tests
             {
                 JCLSH = Jclsh, YZZDLV = "65", YZZDLVBZ = "60", YZZDLV_PD = "1", YZBPHLV = "5", YZBPHLVBZ = "24", YZBPHLV_PD = "1",
                 EZZDLV = "40", EZZDLVBZ = "50", EZZDLV_PD = "2", EZBPHLV = "8", EZBPHLVBZ = "24", EZBPHLV_PD = "1",
+                SZBPHLV = "12.0", SZJZZDLV = "55", SZJZZDLV_PD = "1", SZJZBPHLV = "18.0", SZJZBPHLV_PD = "1",
             });
-            Insert("RESULT_LAMP", new { JCLSH = Jclsh, ZWDYGGQ = "12000", ZWDYGGQ_PD = "2", ZNDYGGQ = "-", ZNDYGGQ_PD = "-", DGGQXZ = "15000" });
+            Insert("RESULT_LAMP", new
+            {
+                JCLSH = Jclsh, ZWDYGGQ = "12000", ZWDYGGQ_PD = "2", ZNDYGGQ = "-", ZNDYGGQ_PD = "-", DGGQXZ = "15000",
+                YWDYGGQ = "16000", YWDYGGQ_PD = "1", YNDYGGQ = "-", YNDYGGQ_PD = "",
+            });
             Manual(Jclsh, "2");
             Insert("BGD_SUGGEST", new { JCLSH = Jclsh, SingleFlag = "True", SuggestItems = "7," });
             Insert("CONST_DEFINE_WEB", new { ID = 7, Remark = "检查制动系统" });
@@ -59,6 +64,9 @@ namespace WelriRex.Tests
             Assert.Equal("65 / 5", yq["Data_1"]);
             Assert.Equal("≥60 / ≤24", yq["STD_1"]);
             Assert.Equal("40 / 8", yq["Data_2"]);
+            Assert.Equal("55 / 18.0", yq["Data_4"]);
+            Assert.Equal("16000 / -", yq["Data_6"]);
+            Assert.Equal("合格", yq["PD_6"]);
             Assert.Equal("一轴(制动率/不平衡率(%))", ds.Tables["DtYQ_Item"].Rows[0]["YQ_Item_1"]);
 
             DataRow rg = ds.Tables["dtRG"].Rows[0];
@@ -138,6 +146,8 @@ namespace WelriRex.Tests
             Assert.Equal("RZ-01", jbxx["RZBH"]);
             Assert.Equal("4500×1800×1500", jbxx["CLWKCC"]);
             Assert.Equal("1480", jbxx["ZBZLCLZ"]);
+            Assert.Equal("合格", jbxx["CLWKCC_PD"]);
+            Assert.Equal("合格", jbxx["ZBZL_PD"]);
             DataRow jyjg = ds.Tables["JYJG"].Rows[0];
             Assert.Equal("520", jyjg["QLZLH"]);
             Assert.Equal("合格", jyjg["QL_PD"]);

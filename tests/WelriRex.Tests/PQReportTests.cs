@@ -69,13 +69,13 @@ namespace WelriRex.Tests
         [Fact]
         public void VmasReportJudgesHcAndNoTogetherOrApart()
         {
-            Insert("RESULT_VMAS", new { JCLSH = Jclsh, WD = "21", COJG = "1.2", COXZ = "2.0", CO_PD = "1", HC_NOJG = "0.3", HC_NOXZ = "0.5", HC_NO_PD = "2", PDFS = "1" });
-            Insert("RESULT_VMAS", new { JCLSH = "P20260301002", CO_PD = "2", HCXZ = "0.1", NOXZ = "0.2", HC_PD = "1", PDFS = "0" });
+            Insert("RESULT_VMAS", new { JCLSH = Jclsh, WD = "21", COJG = "1.2", COXZ = "2.0", CO_PD = "1", HC_NOJG = "0.3", HC_NOXZ = "0.5", HC_NO_PD = "2", VMAS_PD = "2", PDFS = "1" });
+            Insert("RESULT_VMAS", new { JCLSH = "P20260301002", CO_PD = "2", HCXZ = "0.1", NOXZ = "0.2", HC_PD = "1", NO_PD = "1", PDFS = "0" });
 
             DataSet ds = new PQReport(Vehicle(Jclsh), true).BindPQ_VMAS_X3(Report("PQReport_VMAS_X3"));
             DataRow vmas = ds.Tables["DtHB_STGK"].Rows[0];
             Assert.Equal("21", vmas["VMASWD"]);
-            Assert.Equal("合格", vmas["VMAS_PD"]);
+            Assert.Equal("不合格", vmas["VMAS_PD"]);
             Assert.Equal("×", vmas["HC_NO_PD"]);
             Assert.Equal("-", vmas["HC_PD"]);
             DataRow dev = ds.Tables["DtHB_YQ"].Rows[0];
@@ -88,7 +88,7 @@ namespace WelriRex.Tests
             vmas = ds.Tables["DtHB_STGK"].Rows[0];
             Assert.Equal("0.1", vmas["HCXZ"]);
             Assert.Equal("○", vmas["HC_PD"]);
-            Assert.Equal("×", vmas["NO_PD"]);
+            Assert.Equal("○", vmas["NO_PD"]);
             Assert.Equal("-", vmas["HC_NO_PD"]);
         }
 
