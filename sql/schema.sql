@@ -55,6 +55,7 @@ CREATE TABLE RESULT_ASM (
     JCLSH varchar(200),
     ASM_PD varchar(200),
     CO2540JG varchar(200),
+    CO2540XZ varchar(200),
     CO2540_PD varchar(200),
     CO5025JG varchar(200),
     CO5025XZ varchar(200),

@@ -1008,10 +1008,9 @@ namespace WelriRex
                             {
                                 strJCDJ = "GJX";
                             }
-                            // The standard for this row is built from the CO2540JG field.
-                            strStandard = LessThan + mdlasm.CO2540JG;
+                            strStandard = LessThan + mdlasm.CO2540XZ;
                             tpl = dicTestItem["key43"];
-                            if (string.IsNullOrEmpty(mdlasm.CO2540JG.Trim()))
+                            if (string.IsNullOrEmpty(mdlasm.CO2540XZ.Trim()))
                             {
                                 strStandard = tpl.Item4;
                             }

@@ -1255,8 +1255,8 @@ namespace WelriRex
             // among the test items.
             if (string.IsNullOrEmpty(model_ZYJS.JCLSH))
                 model_ZYJS = Get_RESULT_ZYJS(GetPQJCLSH("X4"));
-            // jyxm is read once, from the vehicle record of the serial number model_ZYJS holds at
-            // this point, and both the X4 and X6 checks use it.
+            // jyxm is read from the vehicle record of the serial number model_ZYJS holds, and
+            // again from the X6 record's vehicle when that record is loaded.
             string jyxm = bllVEHICLE.GetModel(model_ZYJS.JCLSH).JYXM;
             // Free-acceleration readings are shown unchanged only when a serial number is present
             // and the test items include X4.
@@ -1272,6 +1272,7 @@ namespace WelriRex
             else
             {
                 model_ZYJS = Get_RESULT_ZYJS(GetPQJCLSH("X6"));
+                jyxm = bllVEHICLE.GetModel(model_ZYJS.JCLSH).JYXM;
             }
             // For X6 the report columns take readings two to four. ZYJSJG2 goes to ZYJSJG1,
             // ZYJSJG3 to ZYJSJG2 and ZYJSJG4 to ZYJSJG3.

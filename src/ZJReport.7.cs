@@ -198,7 +198,18 @@ namespace WelriRex
                 }
 
                 //异常检测相关项目
-                List<int> lstAll = ZJComminItems(lstCheck, lstCheckC);
+                // Each record's defect codes join the lists; only codes not shown by an earlier
+                // record are appended, so each code appears once.
+                List<int> lstShown = ZJComminItems(lstCheck, lstCheckC);
+                if (!string.IsNullOrWhiteSpace(MODEL.RGJYBHGX))
+                {
+                    ZJGetItemsAndFilter(MODEL.RGJYBHGX.Trim(), lstCheck);
+                }
+                if (!string.IsNullOrWhiteSpace(MODEL.DGJYBHGX))
+                {
+                    ZJGetItemsAndFilter(MODEL.DGJYBHGX.Trim(), lstCheckC);
+                }
+                List<int> lstAll = ZJComminItems(lstCheck, lstCheckC).FindAll(item => !lstShown.Contains(item));
                 foreach (int item in lstAll)
                 {
                     if (item < 12)

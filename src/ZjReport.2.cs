@@ -22,7 +22,8 @@ namespace WelriRex
         private string[] GetRG_FJX_Info(Model.RESULT_CHASISS_MANUAL_ZJ M_RESULT_CHASISS_MANUAL_ZJ)
         {
             // Slot 0 is the grade, which stays NothingC until some item is graded "2" and then
-            // becomes FailC. Slot 1 starts as PassC.
+            // becomes FailC. Slot 1 starts as PassC; the first failed item replaces it and each
+            // later one is appended.
             string[] arrResult = new string[] { NothingC, PassC };
             #region 获取轮胎花纹深度状况检验结果
             if (!string.IsNullOrEmpty(M_RESULT_CHASISS_MANUAL_ZJ.LTHWSD_PD))
@@ -35,10 +36,7 @@ namespace WelriRex
                     // one call.
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    if (arrResult[1] != PassC)
-                    {
-                        arrResult[1] = "轮胎花纹深度、";
-                    }
+                    arrResult[1] = "轮胎花纹深度、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.LTHWSD_PD == "10")
                 {
@@ -57,10 +55,7 @@ namespace WelriRex
                 {
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    if (arrResult[1] != PassC)
-                    {
-                        arrResult[1] = arrResult[1] + "门窗玻璃、";
-                    }
+                    arrResult[1] = (arrResult[1] == PassC ? "" : arrResult[1]) + "门窗玻璃、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.MCBL_PD == "10")
                 {
@@ -79,10 +74,7 @@ namespace WelriRex
                 {
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    if (arrResult[1] != PassC)
-                    {
-                        arrResult[1] = arrResult[1] + "车身与驾驶室、";
-                    }
+                    arrResult[1] = (arrResult[1] == PassC ? "" : arrResult[1]) + "车身与驾驶室、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.CSYJSSL_PD == "10")
                 {
@@ -101,10 +93,7 @@ namespace WelriRex
                 {
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    if (arrResult[1] != PassC)
-                    {
-                        arrResult[1] = arrResult[1] + "对称部位高度差、";
-                    }
+                    arrResult[1] = (arrResult[1] == PassC ? "" : arrResult[1]) + "对称部位高度差、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.DCBWGDC_PD == "10")
                 {
@@ -123,10 +112,7 @@ namespace WelriRex
                 {
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    if (arrResult[1] != PassC)
-                    {
-                        arrResult[1] = arrResult[1] + "车身表面涂装、";
-                    }
+                    arrResult[1] = (arrResult[1] == PassC ? "" : arrResult[1]) + "车身表面涂装、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.CSBMTZ_PD == "10")
                 {
@@ -145,10 +131,7 @@ namespace WelriRex
                 {
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    if (arrResult[1] != PassC)
-                    {
-                        arrResult[1] = arrResult[1] + "转向盘最大自由转动量、";
-                    }
+                    arrResult[1] = (arrResult[1] == PassC ? "" : arrResult[1]) + "转向盘最大自由转动量、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.ZXPZDZYZDL_PD == "10")
                 {

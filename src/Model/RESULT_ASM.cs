@@ -5,6 +5,7 @@ namespace Model
         public string JCLSH { get; set; }
         public string ASM_PD { get; set; }
         public string CO2540JG { get; set; }
+        public string CO2540XZ { get; set; }
         public string CO2540_PD { get; set; }
         public string CO5025JG { get; set; }
         public string CO5025XZ { get; set; }

@@ -28,7 +28,8 @@ namespace WelriRex.Tests
         public void ComprehensiveReportJudgesTheVehicleAndWritesTheResultBack()
         {
             Brake(Jclsh, "1");
-            DataSet ds = new ZJReport(Car(), true).BindReportResource_Report(Report("ZJReport_Report"));
+            Insert("RESULT_ASM", new { JCLSH = Jclsh, CO2540JG = "0.30", CO2540XZ = "0.50", CO2540_PD = "1" });
+            DataSet ds = new ZJReport(Car(jyxm: "B1,X2,"), true).BindReportResource_Report(Report("ZJReport_Report"));
 
             Assert.Equal("ZJ01", ds.Tables["dtBase"].Rows[0]["ZJLSH"]);
             Assert.Equal("合格", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
@@ -37,10 +38,12 @@ namespace WelriRex.Tests
             Assert.Equal("≥60", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_1"]);
             Assert.Equal("合格", ds.Tables["dtYQ_PD"].Rows[0]["BG_PD_1"]);
             Assert.Equal("1", ds.Tables["dtYQ_Seq"].Rows[0]["YQ_Seq_1"]);
+            Assert.Equal("稳态2540工况CO(%)", ds.Tables["dtYQ_Item"].Rows[0]["BG_ITEM_3"]);
+            Assert.Equal("≤0.50", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_3"]);
             RESULT_VEHICLE_INFO stored = new RESULT_VEHICLE_INFO_BLL().GetModel(Jclsh);
             Assert.Equal("1", stored.Z_RESULT);
             Assert.Equal("A12345", stored.HPHM);
-            Assert.Equal("B1,", stored.JYXM);
+            Assert.Equal("B1,X2,", stored.JYXM);
         }
 
         private static void Manual(string jclsh, string rgjybhgx)
@@ -73,6 +76,15 @@ namespace WelriRex.Tests
             Assert.Equal("√", sj["MCBL_SFWH"]);
             Assert.Equal("√", sj["CSBMTZ_PS_1"]);
             Assert.Equal("4500", sj["ZCSCWKCCCD"]);
+            Assert.Equal("-3、", sj["WYXRZBHGX"]);
+            Assert.Equal("-12、", sj["GZXXZD"]);
+
+            // A retest lists its own defects; a code already listed is not repeated.
+            Vehicle("Z20260301002-01");
+            Manual("Z20260301002-01", "22,");
+            Manual("Z20260301002-02", "22,31,");
+            sj = new ZJReport(Car("Z20260301002-02"), false).BindReportResource_RG(Report("ZJReport_RG")).Tables["dtSJ"].Rows[0];
+            Assert.Equal("-22、31、", sj["WGJC"]);
         }
 
         [Fact]
@@ -116,8 +128,11 @@ namespace WelriRex.Tests
         public void VerdictComesFromTheDefectCounts()
         {
             Brake(Jclsh, "2");
+            Insert("RESULT_CHASISS_MANUAL_ZJ", new { JCLSH = Jclsh, LTHWSD_PD = "2", MCBL_PD = "2" });
             DataSet ds = new ZJReport(Car(), true).BindReportResource_Report(Report("ZJReport_Report"));
             Assert.Equal("不合格", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
+            Assert.Equal("不合格", ds.Tables["dtRG"].Rows[0]["FJX_PD"]);
+            Assert.Equal("轮胎花纹深度、门窗玻璃、", ds.Tables["dtRG"].Rows[0]["FJX_MS"]);
             Assert.Equal("2", new RESULT_VEHICLE_INFO_BLL().GetModel(Jclsh).Z_RESULT);
 
             Brake("Z20260301002", "1", "15");
@@ -178,6 +193,14 @@ namespace WelriRex.Tests
             Assert.Equal("○", ds.Tables["dtPF"].Rows[0]["strQYCWQ_PD"]);
             Assert.Equal("左外灯远光光强不合格、", ds.Tables["dtOthers"].Rows[0]["FailItems"]);
             Assert.Equal("38.5", ds.Tables["dtOthers"].Rows[0]["SCSD"]);
+
+            // A diesel car whose free-acceleration (X6) test is found through its dispatch record.
+            Insert("VEHICLE_DISPATCH", new { ID = 2, VEHICLEID = "02B12345", JCLSH = "P20260301008", JYXM = "X6,", JCZT_STATUS = 4, GXRQ = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
+            Insert("RESULT_ZYJS", new { JCLSH = "P20260301008", ZYJSJG1 = "1.1", ZYJSJG2 = "1.2", ZYJSJG3 = "1.3", ZYJSJG4 = "1.4", ZYJSPJZ = "1.3" });
+            Vehicle("P20260301008", new { HPHM = "B12345", JYXM = "X6," });
+            ds = new ZJReport(Vehicle("Z20260301002", new { HPHM = "B12345", JYXM = "B1,X6,", CCRQ = "2019-12-01" }), true).BindReportResource_YQ(Report("ZJReport_YQ"));
+            Assert.Equal("1.2", ds.Tables["dtPF"].Rows[0]["ZYJSJG1"]);
+            Assert.Equal("1.4", ds.Tables["dtPF"].Rows[0]["ZYJSJG3"]);
         }
 
         [Fact]
