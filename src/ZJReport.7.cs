@@ -350,138 +350,76 @@ namespace WelriRex
         }
 
         /// <summary>
-        /// The per-axle brake values and verdicts.
+        /// The per-axle brake values and verdicts, as the instrument (YQ) report fills dtBrakeD.
         /// </summary>
         public DataTable GetDataTableEJ_BrakeD(DataTable dtBrakeD)
         {
-            return AddEJRow(dtBrakeD, GetEJModel(new RESULT_BRAKE_ZJ_BLL()));
+            return GetDataTableEJ_YQ(dtBrakeD);
         }
 
         /// <summary>
-        /// The road test values and verdicts.
+        /// The road test values and verdicts, as the instrument (YQ) report fills dtLS.
         /// </summary>
         public DataTable GetDataTableEJ_LS(DataTable dtLS)
         {
-            return AddEJRow(dtLS, GetEJModel(new RESULT_ROAD_BLL()));
+            return GetDataTableEJ_YQ(dtLS);
         }
 
         /// <summary>
-        /// The emission values and the two verdicts (gasoline, diesel). A method with no record of
-        /// its own in lstJCLSH is taken from the emission inspection GetPQJCLSH finds.
+        /// The emission values and verdicts, as the instrument (YQ) report fills dtPF.
         /// </summary>
         public DataTable GetDataTableEJ_PF(DataTable dtPF)
         {
-            RESULT_SDS model_SDS = GetEJModel(new RESULT_SDS_BLL());
-            if (string.IsNullOrEmpty(model_SDS.JCLSH))
-                model_SDS = Get_RESULT_SDS(GetPQJCLSH("X1"));
-            RESULT_ASM model_ASM = GetEJModel(new RESULT_ASM_BLL());
-            if (string.IsNullOrEmpty(model_ASM.JCLSH))
-                model_ASM = Get_RESULT_ASM(GetPQJCLSH("X2"));
-            RESULT_VMAS model_VMAS = GetEJModel(new RESULT_VMAS_BLL());
-            if (string.IsNullOrEmpty(model_VMAS.JCLSH))
-                model_VMAS = Get_RESULT_VMAS(GetPQJCLSH("X3"));
-            RESULT_ZYJS model_ZYJS = GetEJModel(new RESULT_ZYJS_BLL());
-            if (string.IsNullOrEmpty(model_ZYJS.JCLSH))
-                model_ZYJS = Get_RESULT_ZYJS(GetPQJCLSH("X4"));
-            if (string.IsNullOrEmpty(model_ZYJS.JCLSH))
-                model_ZYJS = Get_RESULT_ZYJS(GetPQJCLSH("X6"));
-            RESULT_LD model_LD = GetEJModel(new RESULT_LD_BLL());
-            if (string.IsNullOrEmpty(model_LD.JCLSH))
-                model_LD = Get_RESULT_LD(GetPQJCLSH("X5"));
-
-            AddEJRow(dtPF, model_SDS, model_VMAS, model_ZYJS, model_LD);
-            DataRow drPF = dtPF.Rows[dtPF.Rows.Count - 1];
-            string[] wtgk = { model_ASM.CO5025JG, model_ASM.HC5025JG, model_ASM.NO5025JG, model_ASM.CO2540JG, model_ASM.HC2540JG, model_ASM.NO2540JG };
-            for (int i = 0; i < wtgk.Length; i++)
-            {
-                if (!string.IsNullOrEmpty(wtgk[i]))
-                    drPF["WTGK_" + (i + 1)] = wtgk[i];
-            }
-            drPF["strQYCWQ_PD"] = GetPDResult(GetEJTestedPD(model_SDS.SDS_PD, model_ASM.ASM_PD, model_VMAS.VMAS_PD));
-            drPF["strZYJS_PD"] = GetPDResult(GetEJTestedPD(model_ZYJS.ZYJS_PD, model_LD.LD_PD));
-            return dtPF;
+            return GetDataTableEJ_YQ(dtPF);
         }
 
         /// <summary>
-        /// The headlamp values and verdicts.
+        /// The headlamp values and verdicts, as the instrument (YQ) report fills dtLamp.
         /// </summary>
         public DataTable GetDataTableEJ_Lamp(DataTable dtLamp)
         {
-            return AddEJRow(dtLamp, GetEJModel(new RESULT_LAMP_ZJ_BLL()));
+            return GetDataTableEJ_YQ(dtLamp);
         }
 
         /// <summary>
-        /// The speedometer, side slip and horn values and verdicts, and the test images.
+        /// The speedometer, side slip and horn values, the images and the failed items, as the
+        /// instrument (YQ) report fills dtOthers.
         /// </summary>
         public DataTable GetDataTableEJ_Others(DataTable dtOthers)
         {
-            AddEJRow(dtOthers, GetEJModel(new RESULT_SPEED_BLL()), GetEJModel(new RESULT_SIDESLIP_BLL()), GetEJModel(new RESULT_SPEAKER_BLL()));
-            DataRow drOthers = dtOthers.Rows[dtOthers.Rows.Count - 1];
-            RESULT_IMAGE model_IMAGE = GetEJModel(new RESULT_IMAGE_BLL());
-            if (model_IMAGE.Brake_Image != null)
-                drOthers["Image1"] = model_IMAGE.Brake_Image;
-            if (model_IMAGE.Lamp_Image != null)
-                drOthers["Image2"] = model_IMAGE.Lamp_Image;
-            if (model_IMAGE.Power_Image != null)
-                drOthers["Image3"] = model_IMAGE.Power_Image;
-            return dtOthers;
+            return GetDataTableEJ_YQ(dtOthers);
         }
 
         /// <summary>
-        /// The records of lstJCLSH merged as GetDataTablesYQ_XN merges them: the first record, with
-        /// each later one mapped onto it.
+        /// Fills the instrument tables of dt's DataSet through GetDataTablesYQ_XN once per report:
+        /// the first call finds dt empty and runs it, the later calls find their table filled.
         /// </summary>
-        private T GetEJModel<T>(BaseBLL<T> bll) where T : new()
+        private DataTable GetDataTableEJ_YQ(DataTable dt)
         {
-            T model = new T();
-            ModelReflection mr = new ModelReflection();
-            for (int i = 0; i < lstJCLSH.Count; i++)
+            if (dt.Rows.Count == 0)
             {
-                T retest = bll.GetModel(lstJCLSH[i]);
-                if (i == 0)
-                {
-                    model = retest;
-                }
-                mr.AutoMapping(retest, model);
+                GetDataTablesYQ_XN(dt.DataSet);
             }
-            return model;
-        }
-
-        /// <summary>
-        /// Adds a row started with Nothing that holds each model's text values under the columns
-        /// of the same name; a verdict column (ending in _PD) holds its GetPDResult text. JCLSH
-        /// stays this inspection's number.
-        /// </summary>
-        private DataTable AddEJRow(DataTable dt, params object[] models)
-        {
-            DataRow dr = SetDataTableDefaultValue(ref dt, Nothing);
-            foreach (object model in models)
-            {
-                foreach (System.Reflection.PropertyInfo property in model.GetType().GetProperties())
-                {
-                    string value = property.GetValue(model, null) as string;
-                    if (property.Name != "JCLSH" && dt.Columns.Contains(property.Name) && !string.IsNullOrEmpty(value))
-                    {
-                        dr[property.Name] = property.Name.EndsWith("_PD") ? GetPDResult(value) : value;
-                    }
-                }
-            }
-            dt.Rows.Add(dr);
             return dt;
         }
 
         /// <summary>
-        /// The first verdict code of a method that was tested (neither empty nor "0"), in the
-        /// order given; "" when none was.
+        /// Adds a row started with Nothing that holds the model's text values under the columns
+        /// of the same name. JCLSH stays this inspection's number.
         /// </summary>
-        private string GetEJTestedPD(params string[] codes)
+        private DataTable AddEJRow(DataTable dt, object model)
         {
-            foreach (string code in codes)
+            DataRow dr = SetDataTableDefaultValue(ref dt, Nothing);
+            foreach (System.Reflection.PropertyInfo property in model.GetType().GetProperties())
             {
-                if (!string.IsNullOrEmpty(code) && code.Trim() != "0")
-                    return code;
+                string value = property.GetValue(model, null) as string;
+                if (property.Name != "JCLSH" && dt.Columns.Contains(property.Name) && !string.IsNullOrEmpty(value))
+                {
+                    dr[property.Name] = value;
+                }
             }
-            return "";
+            dt.Rows.Add(dr);
+            return dt;
         }
         #endregion
         #region 待定

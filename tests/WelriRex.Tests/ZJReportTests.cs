@@ -213,27 +213,18 @@ namespace WelriRex.Tests
         }
 
         [Fact]
-        public void MaintenanceReportHoldsValuesVerdictsAndTheStation()
+        public void MaintenanceReportFollowsTheInstrumentReportAndHoldsTheStation()
         {
-            Insert("RESULT_ASM", new { JCLSH = Jclsh, CO5025JG = "0.2", ASM_PD = "2" });
-            DataSet ds = new ZJReport(CarWithEmissionInspection(20), true).BindReportResource_EJ(Report("ZJReport_EJ"));
+            Brake(Jclsh, "2", "22");
+            DataSet ds = new ZJReport(Car(jylbdh: "12,"), true).BindReportResource_EJ(Report("ZJReport_EJ"));
 
             Assert.Equal("ZJ01", ds.Tables["dtBase"].Rows[0]["ZJLSH"]);
             Assert.Equal("RZ-01", ds.Tables["dtJCZ"].Rows[0]["LICENSE_NO"]);
-            Assert.Equal("一号站", ds.Tables["dtJCZ"].Rows[0]["STATION_NAME"]);
-            Assert.Equal("65", ds.Tables["dtBrakeD"].Rows[0]["YZZDLV"]);
-            Assert.Equal("合格", ds.Tables["dtBrakeD"].Rows[0]["YZZDLV_PD"]);
-            Assert.Equal("-", ds.Tables["dtBrakeD"].Rows[0]["EZZDLV"]);
-            Assert.Equal("12000", ds.Tables["dtLamp"].Rows[0]["ZWDYGGQ"]);
-            Assert.Equal("不合格", ds.Tables["dtLamp"].Rows[0]["ZWDYGGQ_PD"]);
-            DataRow pf = ds.Tables["dtPF"].Rows[0];
-            Assert.Equal(Jclsh, pf["JCLSH"]);
-            Assert.Equal("0.3", pf["DSCO"]);
-            Assert.Equal("0.2", pf["WTGK_1"]);
-            Assert.Equal("合格", pf["strQYCWQ_PD"]);
-            Assert.Equal("-", pf["strZYJS_PD"]);
-            Assert.Equal("38.5", ds.Tables["dtOthers"].Rows[0]["SCSD"]);
-            Assert.Equal("合格", ds.Tables["dtOthers"].Rows[0]["SD_PD"]);
+            DataRow brake = ds.Tables["dtBrakeD"].Rows[0];
+            Assert.Equal("65*", brake["YZZDLV"]);
+            Assert.Equal("不合格", brake["YZZDLV_PD"]);
+            Assert.Equal("二级", brake["YZBPHLV_PD"]);
+            Assert.Equal("一轴制动率不合格、", ds.Tables["dtOthers"].Rows[0]["FailItems"]);
         }
 
         [Fact]
