@@ -22,9 +22,8 @@ namespace WelriRex
         private string[] GetRG_FJX_Info(Model.RESULT_CHASISS_MANUAL_ZJ M_RESULT_CHASISS_MANUAL_ZJ)
         {
             // Slot 0 is the grade, which stays NothingC until some item is graded "2" and then
-            // becomes FailC. Slot 1 starts as PassC; the first failed item replaces it and each
-            // later one is appended.
-            string[] arrResult = new string[] { NothingC, PassC };
+            // becomes FailC. Slot 1 gathers the failed items, and is PassC when there is none.
+            string[] arrResult = new string[] { NothingC, "" };
             #region 获取轮胎花纹深度状况检验结果
             if (!string.IsNullOrEmpty(M_RESULT_CHASISS_MANUAL_ZJ.LTHWSD_PD))
             {
@@ -55,7 +54,7 @@ namespace WelriRex
                 {
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    arrResult[1] = (arrResult[1] == PassC ? "" : arrResult[1]) + "门窗玻璃、";
+                    arrResult[1] = arrResult[1] + "门窗玻璃、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.MCBL_PD == "10")
                 {
@@ -74,7 +73,7 @@ namespace WelriRex
                 {
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    arrResult[1] = (arrResult[1] == PassC ? "" : arrResult[1]) + "车身与驾驶室、";
+                    arrResult[1] = arrResult[1] + "车身与驾驶室、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.CSYJSSL_PD == "10")
                 {
@@ -93,7 +92,7 @@ namespace WelriRex
                 {
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    arrResult[1] = (arrResult[1] == PassC ? "" : arrResult[1]) + "对称部位高度差、";
+                    arrResult[1] = arrResult[1] + "对称部位高度差、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.DCBWGDC_PD == "10")
                 {
@@ -112,7 +111,7 @@ namespace WelriRex
                 {
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    arrResult[1] = (arrResult[1] == PassC ? "" : arrResult[1]) + "车身表面涂装、";
+                    arrResult[1] = arrResult[1] + "车身表面涂装、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.CSBMTZ_PD == "10")
                 {
@@ -131,7 +130,7 @@ namespace WelriRex
                 {
                     dicLevel["FJX_F"] = dicLevel["FJX_F"] + 1;
                     arrResult[0] = FailC;
-                    arrResult[1] = (arrResult[1] == PassC ? "" : arrResult[1]) + "转向盘最大自由转动量、";
+                    arrResult[1] = arrResult[1] + "转向盘最大自由转动量、";
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.ZXPZDZYZDL_PD == "10")
                 {
@@ -143,7 +142,10 @@ namespace WelriRex
                 }
             }
             #endregion
-
+            if (arrResult[1] == "")
+            {
+                arrResult[1] = PassC;
+            }
             return arrResult;
         }
 
