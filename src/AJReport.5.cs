@@ -589,19 +589,22 @@ namespace WelriRex
         {
             // The result stays an empty string when no case matches. This happens when both inputs
             // are null or Nothing, or when either input holds any other text.
+            // Nothing (an absent lamp) counts as null.
+            strPD1 = strPD1 == Nothing ? null : strPD1;
+            strPD2 = strPD2 == Nothing ? null : strPD2;
             string strPD = "";
             if (strPD1 == "合格" && strPD2 == "合格")
                 strPD = "合格";
             if (strPD1 == "合格" && strPD2 == "不合格")
                 strPD = "不合格";
-            if (strPD1 == "合格" && (strPD2 == null || strPD2 == Nothing))
+            if (strPD1 == "合格" && strPD2 == null)
                 strPD = "合格";
             // Any 不合格 in the first argument gives 不合格, whatever the second argument is.
             if (strPD1 == "不合格" || strPD1 == "不合格")
                 strPD = "不合格";
-            if ((strPD1 == null || strPD1 == Nothing) && strPD2 == "不合格")
+            if (strPD1 == null && strPD2 == "不合格")
                 strPD = "不合格";
-            if ((strPD1 == null || strPD1 == Nothing) && strPD2 == "合格")
+            if (strPD1 == null && strPD2 == "合格")
                 strPD = "合格";
             return strPD;
         }
