@@ -202,7 +202,7 @@ namespace WelriRex
                           dr_brake[ModelColumnName.SZJZBPHLV.ToString()] = model_brake.SZJZBPHLV.Trim();
                           dr_brake[ModelColumnName.SZJZBPHLVBZ.ToString()] = model_brake.SZBPHLVBZ.Trim();
                           dr_brake[ModelColumnName.SZJZBPHLV_PD.ToString()] = GetPDResult(model_brake.SZJZBPHLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.SZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SZJZBPHLV", "三轴不平衡率", model_brake.SZJZBPHLV.Trim(), model_brake.SZBPHLVBZ.Trim(), model_brake.SZJZBPHLV_PD.Trim(), ""));
+                          dicYQInfo_18C82.Add(ModelColumnName.SZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SZJZBPHLV", "三轴加载不平衡率", model_brake.SZJZBPHLV.Trim(), model_brake.SZBPHLVBZ.Trim(), model_brake.SZJZBPHLV_PD.Trim(), ""));
                       }
                   }
                   #endregion
@@ -225,7 +225,7 @@ namespace WelriRex
                           dr_brake[ModelColumnName.SIZBPHLV.ToString()] = model_brake.SIZBPHLV.Trim();
                           dr_brake[ModelColumnName.SIZBPHLVBZ.ToString()] = model_brake.SIZBPHLVBZ.Trim();
                           dr_brake[ModelColumnName.SIZBPHLV_PD.ToString()] = GetPDResult(model_brake.SIZBPHLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.SIZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SIZBPHLV", "四轴不平衡率", model_brake.SIZZDLV.Trim(), model_brake.SIZZDLVBZ.Trim(), model_brake.SIZZDLV_PD.Trim(), ""));
+                          dicYQInfo_18C82.Add(ModelColumnName.SIZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SIZBPHLV", "四轴不平衡率", model_brake.SIZBPHLV.Trim(), model_brake.SIZBPHLVBZ.Trim(), model_brake.SIZBPHLV_PD.Trim(), ""));
                       }
                   }
                   #endregion
@@ -234,15 +234,12 @@ namespace WelriRex
                   {
                       //五轴制动力
 
-                      if (!string.IsNullOrEmpty(model_brake.WZZDZ_PD) && Convert.ToInt32(model_brake.WZZDZ_PD) > 0)
+                      if (!string.IsNullOrEmpty(model_brake.WZZDLV_PD) && Convert.ToInt32(model_brake.WZZDLV_PD) > 0)
                       {
-                          // On the fifth axle, the verdict column is WZZDZ_PD rather than one
-                          // ending in ZDLV_PD. The rate section below reads the same WZZDZ_PD
-                          // column.
                           dr_brake[ModelColumnName.WZZDLV.ToString()] = model_brake.WZZDLV.Trim();
                           dr_brake[ModelColumnName.WZZDLVBZ.ToString()] = model_brake.WZZDLVBZ.Trim();
-                          dr_brake[ModelColumnName.WZZDZ_PD.ToString()] = GetPDResult(model_brake.WZZDZ_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.WZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("WZZDLV", "五轴制动力", model_brake.WZZDLV.Trim(), model_brake.WZZDLVBZ.Trim(), model_brake.WZZDZ_PD.Trim(), ""));
+                          dr_brake[ModelColumnName.WZZDLV_PD.ToString()] = GetPDResult(model_brake.WZZDLV_PD.Trim());
+                          dicYQInfo_18C82.Add(ModelColumnName.WZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("WZZDLV", "五轴制动力", model_brake.WZZDLV.Trim(), model_brake.WZZDLVBZ.Trim(), model_brake.WZZDLV_PD.Trim(), ""));
                       }
                       //五轴不平衡率
 
@@ -357,7 +354,7 @@ namespace WelriRex
                       // empty-load row have already been placed into key1 and its entries, so
                       // overwriting them does not change that row.
                       strYZZDLVBZ = (dr_brake[ModelColumnName.YZJZZDLVBZ.ToString()].ToString() != global.NullValue) ? global.MoreThan + dr_brake[ModelColumnName.YZJZZDLVBZ.ToString()].ToString() : dr_brake[ModelColumnName.YZJZZDLVBZ.ToString()].ToString();
-                      strYZBPHLVBZ = (dr_brake[ModelColumnName.YZJZBPHLVBZ.ToString()].ToString() != global.NullValue) ? global.LessThan + dr_brake[ModelColumnName.YZBPHLVBZ.ToString()].ToString() : dr_brake[ModelColumnName.YZJZBPHLVBZ.ToString()].ToString();
+                      strYZBPHLVBZ = (dr_brake[ModelColumnName.YZJZBPHLVBZ.ToString()].ToString() != global.NullValue) ? global.LessThan + dr_brake[ModelColumnName.YZJZBPHLVBZ.ToString()].ToString() : dr_brake[ModelColumnName.YZJZBPHLVBZ.ToString()].ToString();
                       ztItem["key2"] = new Tuple<string, string, string, string, string>("一轴加载制动率/不平衡率(%)", dr_brake[ModelColumnName.YZJZZDLV.ToString()] + " / " + dr_brake[ModelColumnName.YZJZBPHLV.ToString()], strYZZDLVBZ + " / " + strYZBPHLVBZ, dr_brake[ModelColumnName.YZJZZDLV_PD.ToString()] + " / " + dr_brake[ModelColumnName.YZJZBPHLV_PD.ToString()], "");
 
 
@@ -627,28 +624,28 @@ namespace WelriRex
                   {
                       strWZZDLVBZ = (dr_brake[ModelColumnName.WZZDLVBZ.ToString()].ToString() != global.NullValue) ? global.MoreThan + dr_brake[ModelColumnName.WZZDLVBZ.ToString()].ToString() : dr_brake[ModelColumnName.WZZDLVBZ.ToString()].ToString();
                       strWZBPHLVBZ = (dr_brake[ModelColumnName.WZBPHLVBZ.ToString()].ToString() != global.NullValue) ? global.LessThan + dr_brake[ModelColumnName.WZBPHLVBZ.ToString()].ToString() : dr_brake[ModelColumnName.WZBPHLVBZ.ToString()].ToString();
-                      ztItem["key8"] = new Tuple<string, string, string, string, string>("五轴(制动率/不平衡率(%))", dr_brake[ModelColumnName.WZZDLV.ToString()] + " / " + dr_brake[ModelColumnName.WZBPHLV.ToString()], strWZZDLVBZ + " / " + strWZBPHLVBZ, GetAJResult_YQ(dr_brake[ModelColumnName.WZZDZ_PD.ToString()].ToString(), dr_brake[ModelColumnName.WZBPHLV_PD.ToString()].ToString()), "");
+                      ztItem["key8"] = new Tuple<string, string, string, string, string>("五轴(制动率/不平衡率(%))", dr_brake[ModelColumnName.WZZDLV.ToString()] + " / " + dr_brake[ModelColumnName.WZBPHLV.ToString()], strWZZDLVBZ + " / " + strWZBPHLVBZ, GetAJResult_YQ(dr_brake[ModelColumnName.WZZDLV_PD.ToString()].ToString(), dr_brake[ModelColumnName.WZBPHLV_PD.ToString()].ToString()), "");
 
 
                       if ((!string.IsNullOrEmpty(model_brake.WZZDLV) && model_brake.WZZDLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.WZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("WZZDLV", "五轴空载制动率", dr_brake[ModelColumnName.WZZDLV.ToString()].ToString(), strWZZDLVBZ, model_brake.WZZDZ_PD, dr_brake[ModelColumnName.WZZDZ_PD.ToString()].ToString(), ""));
+                          dicYQInfo_18C62.Add(ModelColumnName.WZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("WZZDLV", "五轴空载制动率", dr_brake[ModelColumnName.WZZDLV.ToString()].ToString(), strWZZDLVBZ, model_brake.WZZDLV_PD, dr_brake[ModelColumnName.WZZDLV_PD.ToString()].ToString(), ""));
                       }
                       if ((!string.IsNullOrEmpty(model_brake.WZBPHLV) && model_brake.WZBPHLV != global.NullValue))
                       {
                           dicYQInfo_18C62.Add(ModelColumnName.WZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("WZBPHLV", "五轴空载不平衡率", dr_brake[ModelColumnName.WZBPHLV.ToString()].ToString(), strWZBPHLVBZ, model_brake.WZBPHLV_PD, dr_brake[ModelColumnName.WZBPHLV_PD.ToString()].ToString(), ""));
                       }
                       //五轴制动力失败项
-                      if (dr_brake[ModelColumnName.WZZDZ_PD.ToString()].ToString() == this.FailC)
+                      if (dr_brake[ModelColumnName.WZZDLV_PD.ToString()].ToString() == this.FailC)
                       {
                           tempReport = new Tuple<string, string, string, string, string>("五轴空载制动率", dr_brake[ModelColumnName.WZZDLV.ToString()].ToString(), strWZZDLVBZ, "", "");
-                          if (!dicYQFailItems.ContainsKey(ModelColumnName.WZZDZ_PD.ToString()))
-                              dicYQFailItems.Add(ModelColumnName.WZZDZ_PD.ToString(), tempReport);
+                          if (!dicYQFailItems.ContainsKey(ModelColumnName.WZZDLV_PD.ToString()))
+                              dicYQFailItems.Add(ModelColumnName.WZZDLV_PD.ToString(), tempReport);
                       }
                       else
                       {
-                          if (dicYQFailItems.ContainsKey(ModelColumnName.WZZDZ_PD.ToString()))
-                              dicYQFailItems.Remove(ModelColumnName.WZZDZ_PD.ToString());
+                          if (dicYQFailItems.ContainsKey(ModelColumnName.WZZDLV_PD.ToString()))
+                              dicYQFailItems.Remove(ModelColumnName.WZZDLV_PD.ToString());
                       }
                       //五轴不平衡率失败项
                       if (dr_brake[ModelColumnName.WZBPHLV_PD.ToString()].ToString() == this.FailC)
@@ -981,9 +978,7 @@ namespace WelriRex
                           }
                           if ((lamp_model.ZNDJGCZPYL != global.NullValue && lamp_model.ZNDJGCZPY_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.ZNDJGCZPY_PD)))
                           {
-                              // The inner low-beam entry on the left side gets no lamp-height
-                              // note.
-                              dicYQInfo_18C62.Add("ZNDJGCZPY", new Tuple<string, string, string, string, string, string, string>("ZNDJGCZPY", "前照灯左内灯近光垂直偏移(mm/10m)", lamp_model.ZNDJGCZPYL, t1, lamp_model.ZNDJGCZPY_PD, v1, ""));
+                              dicYQInfo_18C62.Add("ZNDJGCZPY", new Tuple<string, string, string, string, string, string, string>("ZNDJGCZPY", "前照灯左内灯近光垂直偏移(mm/10m)", lamp_model.ZNDJGCZPYL, t1, lamp_model.ZNDJGCZPY_PD, v1, v4));
                           }
 
                           if (v == this.FailC)
@@ -999,9 +994,7 @@ namespace WelriRex
                           }
                           if (v1 == this.FailC)
                           {
-                              // This failure entry is stored under the low-beam key ZNDJGCZPY_PD
-                              // and carries the low-beam value and range.
-                              tempReport = new Tuple<string, string, string, string, string>("前照灯左内灯远光垂直偏移", lamp_model.ZNDJGCZPYL, t1, "", "");
+                              tempReport = new Tuple<string, string, string, string, string>("前照灯左内灯近光垂直偏移", lamp_model.ZNDJGCZPYL, t1, "", "");
                               if (!dicYQFailItems.ContainsKey("ZNDJGCZPY_PD"))
                                   dicYQFailItems.Add("ZNDJGCZPY_PD", tempReport);
                           }
@@ -1098,9 +1091,7 @@ namespace WelriRex
                           }
                           else
                           {
-                              // In this branch, the right-inner row joins both verdicts with " / "
-                              // instead of combining them through GetAJResult_YQ.
-                              ztItem["key16"] = new Tuple<string, string, string, string, string>("前照灯右内灯远/近光垂直偏移(H)", lamp_model.YNDYGCZPY + " / " + lamp_model.YNDJGCZPY, t + " / " + t1, v + " / " + v1, "");
+                              ztItem["key16"] = new Tuple<string, string, string, string, string>("前照灯右内灯远/近光垂直偏移(H)", lamp_model.YNDYGCZPY + " / " + lamp_model.YNDJGCZPY, t + " / " + t1, GetAJResult_YQ(v, v1), "");
                           }
 
                           if ((lamp_model.YNDYGCZPY != global.NullValue && lamp_model.YNDYGCZPY_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.YNDYGCZPY_PD)))
@@ -1418,10 +1409,7 @@ namespace WelriRex
                           if ((!string.IsNullOrEmpty(kerbMass_model.ZBZL_PD) && Convert.ToInt32(kerbMass_model.ZBZL_PD) > 0))
                           {
                               dicYQInfo_18C62.Add("SCZBZL", new Tuple<string, string, string, string, string, string, string>("SCZBZL", "整备质量(kg)", kerbMass_model.SCZBZL, t, kerbMass_model.ZBZL_PD.Trim(), v, ""));
-                              // The kerb mass also goes into the 18C82 dictionary, and its verdict
-                              // field is taken from model_brake.ZCZDLV_PD. If the mass passes its
-                              // check while that brake field is null, Trim throws.
-                              dicYQInfo_18C82.Add("SCZBZL", new Tuple<string, string, string, string, string, string>("SCZBZL", "整备质量(kg)", kerbMass_model.SCZBZL.Trim(), t, model_brake.ZCZDLV_PD.Trim(), ""));
+                              dicYQInfo_18C82.Add("SCZBZL", new Tuple<string, string, string, string, string, string>("SCZBZL", "整备质量(kg)", kerbMass_model.SCZBZL.Trim(), t, kerbMass_model.ZBZL_PD.Trim(), ""));
                           }
                           if (v == this.FailC)
                           {

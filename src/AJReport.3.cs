@@ -389,19 +389,19 @@ namespace WelriRex
                             dtStart = dtCCDJRQ.AddMonths(46 + i * 12);
                         }
 
-                        if (dtJCRQ <= dtStart && dtJCRQ < dtEnd)
+                        if (dtJCRQ >= dtStart && dtJCRQ < dtEnd)
                         {
 
                             if (dtEnd.Month == dtJCRQ.Month)
                             {
                                 i++;
                             }
-                            iYear = dtCCDJRQ.AddMonths(52 + i * 6).Year;
-                            iMonth = dtCCDJRQ.AddMonths(54 + i * 6).Month;
+                            iYear = dtCCDJRQ.AddMonths(58 + i * 12).Year;
+                            iMonth = dtCCDJRQ.AddMonths(58 + i * 12).Month;
                             strTime[0] = iYear.ToString() + "年" + iMonth.ToString("D2") + "月";
 
-                            iYear = dtCCDJRQ.AddMonths(54 + i * 6).Year;
-                            iMonth = dtCCDJRQ.AddMonths(54 + i * 6).Month;
+                            iYear = dtCCDJRQ.AddMonths(60 + i * 12).Year;
+                            iMonth = dtCCDJRQ.AddMonths(60 + i * 12).Month;
 
                             strTime[1] = iYear.ToString() + "年" + iMonth.ToString("D2") + "月";
                             break;
@@ -692,12 +692,6 @@ namespace WelriRex
                                 iCol = Convert.ToInt32(strCol[0]);
                                 if (iCol != 80)
                                 {
-                                    // In the list form, items 42 and 43 are written to PD_43 and
-                                    // PD_44. A single entry is written as it stands.
-                                    if (iCol > 41 && iCol < 44)
-                                    {
-                                        iCol++;
-                                    }
                                     dr["PD_" + iCol] = Fail;
                                 }
                             }
@@ -968,8 +962,6 @@ namespace WelriRex
             RESULT_ROAD_BLL blRoad = new RESULT_ROAD_BLL();
             RESULT_ROAD modelRoad = new RESULT_ROAD();            
             RESULT_ROAD modelRoad1 = new RESULT_ROAD();
-            // For the road test, the record of the first JCLSH is used, and later records are not
-            // merged.
             for (int i = 0; i < lstJCLSH.Count; i++)
             {
                 modelRoad1 = blRoad.GetModel(lstJCLSH[i]);
@@ -977,6 +969,7 @@ namespace WelriRex
                 {
                     modelRoad = modelRoad1;
                 }
+                model.AutoMapping(modelRoad1, modelRoad);
             }
             if (!string.IsNullOrEmpty(modelRoad.JCLSH))
             {

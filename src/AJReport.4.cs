@@ -260,6 +260,7 @@ namespace WelriRex
                 {
                     model = modelTmp;
                 }
+                reflect.AutoMapping(modelTmp, model);
             }
 
             if (!string.IsNullOrEmpty(model.JCLSH))

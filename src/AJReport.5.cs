@@ -588,7 +588,7 @@ namespace WelriRex
         private string GetAJResult_YQ(string strPD1, string strPD2)
         {
             // The result stays an empty string when no case matches. This happens when both inputs
-            // are null or Nothing, or when either input holds any other text.
+            // are null or Nothing, or when neither is 不合格 and either holds any other text.
             // Nothing (an absent lamp) counts as null.
             strPD1 = strPD1 == Nothing ? null : strPD1;
             strPD2 = strPD2 == Nothing ? null : strPD2;
@@ -599,8 +599,8 @@ namespace WelriRex
                 strPD = "不合格";
             if (strPD1 == "合格" && strPD2 == null)
                 strPD = "合格";
-            // Any 不合格 in the first argument gives 不合格, whatever the second argument is.
-            if (strPD1 == "不合格" || strPD1 == "不合格")
+            // Any 不合格 in either argument gives 不合格, whatever the other argument is.
+            if (strPD1 == "不合格" || strPD2 == "不合格")
                 strPD = "不合格";
             if (strPD1 == null && strPD2 == "不合格")
                 strPD = "不合格";

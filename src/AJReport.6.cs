@@ -114,7 +114,7 @@ namespace WelriRex
                     rsDictionary["PD_41"] = Nothing;
                 }
             }
-            else if (IsHC && IsZYC)
+            else if (IsZYC)
             {
                 // Same "02" substring test as above. PD_7, PD_8, PD_12 and PD_26 stay Pass in this
                 // branch.

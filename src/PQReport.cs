@@ -121,7 +121,7 @@ namespace WelriRex
             dr["CLLX"] = this.Vehicle_Info.CLZL;
             dr["PPXH"] = this.Vehicle_Info.PPXH;
             dr["SYXZ"] = this.Vehicle_Info.SYXZ;
-            dr["XH"] = this.Vehicle_Info.LXDZ;
+            dr["XH"] = this.Vehicle_Info.XH;
             dr["HPYS"] = this.Vehicle_Info.HPYS;
             dr["DCZZ"] = this.DCZZ;
             // The report number is the part of JCLSH before the first '-', e.g. "A123-2" gives

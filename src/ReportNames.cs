@@ -60,7 +60,7 @@ namespace WelriRex
         SIZBPHLV_PD,
         WZZDLV,
         WZZDLVBZ,
-        WZZDZ_PD,
+        WZZDLV_PD,
         WZBPHLV,
         WZBPHLVBZ,
         WZBPHLV_PD,

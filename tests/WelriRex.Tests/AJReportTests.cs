@@ -39,25 +39,31 @@ namespace WelriRex.Tests
                 JCLSH = Jclsh, YZZDLV = "65", YZZDLVBZ = "60", YZZDLV_PD = "1", YZBPHLV = "5", YZBPHLVBZ = "24", YZBPHLV_PD = "1",
                 EZZDLV = "40", EZZDLVBZ = "50", EZZDLV_PD = "2", EZBPHLV = "8", EZBPHLVBZ = "24", EZBPHLV_PD = "1",
                 SZBPHLV = "12.0", SZJZZDLV = "55", SZJZZDLV_PD = "1", SZJZBPHLV = "18.0", SZJZBPHLV_PD = "1",
+                SIZBPHLV = "9", SIZBPHLVBZ = "24", SIZBPHLV_PD = "1", WZZDLV = "30", WZZDLVBZ = "50", WZZDLV_PD = "2",
             });
             Insert("RESULT_LAMP", new
             {
                 JCLSH = Jclsh, ZWDYGGQ = "12000", ZWDYGGQ_PD = "2", ZNDYGGQ = "-", ZNDYGGQ_PD = "-", DGGQXZ = "15000",
                 YWDYGGQ = "16000", YWDYGGQ_PD = "1", YNDYGGQ = "-", YNDYGGQ_PD = "",
+                YGCZPYXZXX = "80", YGCZPYXZSX = "100", JGCZPYXZXX = "70", JGCZPYXZSX = "90",
+                ZNDJGCZPY = "0.6H", ZNDJGCZPYL = "60", ZNDJGCZPY_PD = "2", ZNDJGDG = "800",
+                YNDYGCZPY = "0.9H", YNDYGCZPY_PD = "3", YNDJGCZPY = "0.8H", YNDJGCZPY_PD = "2",
             });
+            Insert("RESULT_KERBMASS", new { JCLSH = Jclsh, SCZBZL = "1480", ZBZL_PD = "1" });
             Manual(Jclsh, "2");
             Insert("BGD_SUGGEST", new { JCLSH = Jclsh, SingleFlag = "True", SuggestItems = "7," });
             Insert("CONST_DEFINE_WEB", new { ID = 7, Remark = "检查制动系统" });
 
             DataSet ds;
-            var failed = Bind(new AJReport(Vehicle(Jclsh, new { CLXXSJ = "2026-03-01", AJLSH = "AJ01" }), true), out ds);
+            var report = new AJReport(Vehicle(Jclsh, new { CLXXSJ = "2026-03-01", AJLSH = "AJ01" }), true);
+            var failed = Bind(report, out ds);
 
             DataRow dtBase = ds.Tables["dtBase"].Rows[0];
             Assert.Equal("AJ01", dtBase["AJLSH"]);
             Assert.Equal("一号站", dtBase["JCZMC"]);
             Assert.Equal("检查制动系统", dtBase["JYJH"]);
-            Assert.Equal("您的爱车外观检查、二轴空载制动率、前照灯左外远光发光强度不合格，请及时调修后复检，消除安全隐患。", dtBase["JY_Mess"]);
-            Assert.Equal(new[] { "WGJC_PD", "EZZDLV_PD", "ZWDYGGQ_PD" }, failed.Keys);
+            Assert.Equal("您的爱车外观检查、二轴空载制动率、五轴空载制动率、前照灯左外远光发光强度、前照灯左内灯近光垂直偏移、前照灯右内灯近光垂直偏移不合格，请及时调修后复检，消除安全隐患。", dtBase["JY_Mess"]);
+            Assert.Equal(new[] { "WGJC_PD", "EZZDLV_PD", "WZZDLV_PD", "ZWDYGGQ_PD", "ZNDJGCZPY_PD", "YNDJGCZPY_PD" }, failed.Keys);
             Assert.Equal("左前灯破损", failed["WGJC_PD"].Item3);
 
             DataRow yq = ds.Tables["DtYQ"].Rows[0];
@@ -65,8 +71,11 @@ namespace WelriRex.Tests
             Assert.Equal("≥60 / ≤24", yq["STD_1"]);
             Assert.Equal("40 / 8", yq["Data_2"]);
             Assert.Equal("55 / 18.0", yq["Data_4"]);
-            Assert.Equal("16000 / -", yq["Data_6"]);
-            Assert.Equal("合格", yq["PD_6"]);
+            Assert.Equal("30 / -", yq["Data_6"]);
+            Assert.Equal("不合格", yq["PD_6"]);
+            Assert.Equal("16000 / -", yq["Data_8"]);
+            Assert.Equal("合格", yq["PD_8"]);
+            Assert.Equal("不合格", yq["PD_10"]);
             Assert.Equal("一轴(制动率/不平衡率(%))", ds.Tables["DtYQ_Item"].Rows[0]["YQ_Item_1"]);
 
             DataRow rg = ds.Tables["dtRG"].Rows[0];
@@ -76,6 +85,17 @@ namespace WelriRex.Tests
             Assert.Equal("不合格", rg["Item_3_PD"]);
             Assert.Equal("左前灯破损", rg["Item_3_Mess"]);
             Assert.Equal("车辆底盘检验", rg["Item_Name_6"]);
+
+            Dictionary<string, Tuple<string, string, string, string, string, string>> brakeEntries;
+            Dictionary<string, Tuple<string, string, string, string, string, string, string>> entries;
+            report.bShowWKCCAndZBZL = true;
+            report.GetDataTableReport_YQ(Report("AJReport_Report"), out brakeEntries, out entries);
+            Assert.Equal(Tuple.Create("SIZBPHLV", "四轴不平衡率", "9", "24", "1", ""), brakeEntries["SIZBPHLV"]);
+            Assert.Equal("三轴加载不平衡率", brakeEntries["SZJZBPHLV"].Item2);
+            Assert.Equal("1", brakeEntries["SCZBZL"].Item5);
+            Assert.Equal("灯高(左内近)800", entries["ZNDJGCZPY"].Item7);
+            report.IsGB7258 = false;
+            Assert.Equal("不合格", report.GetDataTableReport_YQ(Report("AJReport_Report"), out brakeEntries, out entries)[0].Rows[0]["PD_10"]);
         }
 
         [Fact]
@@ -88,10 +108,12 @@ namespace WelriRex.Tests
             Insert("CONST_DEFINE_WEB", new { ID = 7, Remark = "检查制动系统" });
 
             DataSet ds;
-            var failed = Bind(new AJReport(Vehicle(Jclsh, new { CLXXSJ = "2026-03-01" }), true), out ds);
+            var failed = Bind(new AJReport(Vehicle(Jclsh, new { CLXXSJ = "2026-03-01", CLZLDH = "M21", CCDJRQ = "2016-01-10", JCRQ = "2021-06-10" }), true), out ds);
 
             Assert.Empty(failed);
             Assert.Equal("合格", ds.Tables["dtBase"].Rows[0]["JY_Mess"]);
+            Assert.Equal("2021年11月", ds.Tables["dtBase"].Rows[0]["XCJYRQKS"]);
+            Assert.Equal("2022年01月", ds.Tables["dtBase"].Rows[0]["XCJYRQJS"]);
             Assert.Equal("定期保养\r\n检查制动系统\r\n", ds.Tables["dtBase"].Rows[0]["JYJH"]);
         }
 
@@ -100,7 +122,7 @@ namespace WelriRex.Tests
         {
             Vehicle("A20260301001-01", new { CLXXSJ = "2026-03-01" });
             Insert("RESULT_BRAKE", new { JCLSH = "A20260301001-01", EZZDLV = "40", EZZDLVBZ = "50", EZZDLV_PD = "2", EZBPHLV = "8", EZBPHLVBZ = "24", EZBPHLV_PD = "1" });
-            Insert("RESULT_BRAKE", new { JCLSH = "A20260301001-02", EZZDLV = "55", EZZDLV_PD = "1" });
+            Insert("RESULT_BRAKE", new { JCLSH = "A20260301001-02", EZZDLV = "55", EZZDLV_PD = "1", YZBPHLVBZ = "24", YZJZBPHLV = "10", YZJZBPHLV_PD = "1" });
             Manual("A20260301001-01", "2");
             Manual("A20260301001-02", "1");
 
@@ -108,14 +130,15 @@ namespace WelriRex.Tests
             var failed = Bind(new AJReport(Vehicle("A20260301001-02", new { CLXXSJ = "2026-03-02" }), false), out ds);
 
             Assert.Empty(failed);
-            Assert.Equal("55 / 8", ds.Tables["DtYQ"].Rows[0]["Data_1"]);
+            Assert.Equal("- / ≤24", ds.Tables["DtYQ"].Rows[0]["STD_1"]);
+            Assert.Equal("55 / 8", ds.Tables["DtYQ"].Rows[0]["Data_2"]);
             Assert.Equal("合格", ds.Tables["dtRG"].Rows[0]["Item_3_PD"]);
         }
 
         [Fact]
         public void ManualCheckReportMarksTheFailedAndUncheckedItems()
         {
-            Insert("RESULT_CHASISS_MANUAL", new { JCLSH = Jclsh, RGJYBHGX = "3-左前灯破损,12-,", RGJYBJCX = "20-,", LWCX_PD = "2", BZ_CLWGJC = "左前灯破损", BZ_LWCX = "有违法未处理" });
+            Insert("RESULT_CHASISS_MANUAL", new { JCLSH = Jclsh, RGJYBHGX = "3-左前灯破损,12-,", RGJYBJCX = "20-,", DGJYBHGX = "42-,45-,", LWCX_PD = "2", BZ_CLWGJC = "左前灯破损", BZ_LWCX = "有违法未处理" });
             DataSet ds = new AJReport(Vehicle(Jclsh, new { CLZLDH = "K11", JYLBDH = "01", CLXXSJ = "2026-03-01", LJXSLC = "12000" }), true).BindReportResource_RG(Report("AJReport_RG"));
 
             Assert.Equal("12000", ds.Tables["dtBase"].Rows[0]["LCBDS"]);
@@ -127,6 +150,13 @@ namespace WelriRex.Tests
             Assert.Equal("-", pd["PD_7"]);
             Assert.Equal("×", pd["PD_LW"]);
             Assert.Equal("左前灯破损,有违法未处理", pd["RGJY"]);
+            Assert.Equal("×", pd["PD_42"]);
+            Assert.Equal("○", pd["PD_43"]);
+
+            Insert("RESULT_CHASISS_MANUAL", new { JCLSH = "A20260301002", LWCX_PD = "1" });
+            ds = new AJReport(Vehicle("A20260301002", new { CLZLDH = "Z11", JYLBDH = "01", CLXXSJ = "2026-03-01" }), true).BindReportResource_RG(Report("AJReport_RG"));
+            Assert.Equal("○", ds.Tables["dtPD"].Rows[0]["PD_7"]);
+            Assert.Equal("-", ds.Tables["dtPD"].Rows[0]["PD_11"]);
         }
 
         [Fact]
@@ -158,6 +188,13 @@ namespace WelriRex.Tests
             Assert.Equal("不合格", lamp["YD_PD"]);
             Assert.Equal("0.3", ds.Tables["SDS"].Rows[0]["DSCO"]);
             Assert.Equal("1", ds.Tables["SDS"].Rows[0]["DS_PD"]);
+
+            Insert("RESULT_ROAD", new { JCLSH = "A20260301002-01", LSZD_PD = "2", LSZDJL = "6.8" });
+            Insert("RESULT_ROAD", new { JCLSH = "A20260301002-02", LSZD_PD = "1", LSZDJL = "5.2" });
+            Vehicle("A20260301002-01");
+            AJReport retest = new AJReport(Vehicle("A20260301002-02", new { ZZL = "1800" }), false);
+            Assert.Equal("合格", retest.BindReportResource_SLMT(Report("AJReport_SLMT")).Tables["JBXX"].Rows[0]["LSZDXN_PD"]);
+            Assert.StartsWith("制动距离(m):5.2,", (string)retest.GetDataTableReportSLMT_LS(Report("AJReport_SLMT").Tables["JBXX"]).Rows[0]["LSZDXN"]);
         }
 
         [Fact]

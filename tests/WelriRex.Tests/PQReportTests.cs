@@ -32,9 +32,10 @@ namespace WelriRex.Tests
         public void SdsReportHoldsVehicleIdleReadingsStationAndAnalyser()
         {
             Sds(Jclsh, "0.3", "2");
-            DataSet ds = new PQReport(Vehicle(Jclsh), true).BindPQ_SDS_X1(Report("PQReport_SDS_X1"));
+            DataSet ds = new PQReport(Vehicle(Jclsh, new { XH = "SGM7150", LXDZ = "西路2号" }), true).BindPQ_SDS_X1(Report("PQReport_SDS_X1"));
 
             DataRow jbxx = ds.Tables["DtHB_JBXX"].Rows[0];
+            Assert.Equal("SGM7150", jbxx["XH"]);
             Assert.Equal("1600", jbxx["ZBZL"]);
             Assert.Equal("4.5", jbxx["DCZZ"]);
             Assert.Equal("2026-03-01 09:30:00", jbxx["JCRQ"]);
