@@ -722,7 +722,7 @@ namespace WelriRex
                     #endregion
                     #region 坡道驻车判定
                     case "R2":
-                        if (!string.IsNullOrEmpty(mdlroad.LSZD_PD) && Convert.ToInt32(mdlroad.LSZD_PD) > 0)
+                        if (!string.IsNullOrEmpty(mdlroad.LSZC_PD) && Convert.ToInt32(mdlroad.LSZC_PD) > 0)
                         {
 
                             string strTemp = "";
@@ -738,7 +738,7 @@ namespace WelriRex
                                 strTemp = "溜坡";
                                
                             }
-                            dicTestItem["key30"] = new Tuple<string, string, string, string, string, string>("30", "路试坡道驻车", strTemp, "不溜坡", GetPDResult(mdlroad.LSZD_PD), "");
+                            dicTestItem["key30"] = new Tuple<string, string, string, string, string, string>("30", "路试坡道驻车", strTemp, "不溜坡", GetPDResult(mdlroad.LSZC_PD), "");
                         }
                         break;
                     #endregion
@@ -1483,7 +1483,7 @@ namespace WelriRex
                                 }
                                 // The inner lamp builds its horizontal standard from the same two
                                 // limit fields as the outer lamp.
-                                strStandard = "右" + mdlheadlamp.YGZDZPXZ + FromTo + "左" + mdlheadlamp.YGZDYPXZ;
+                                strStandard = "右" + mdlheadlamp.YGZDYPXZ + FromTo + "左" + mdlheadlamp.YGZDZPXZ;
                                 tpl = dicTestItem["key62"];
                                 if (string.IsNullOrEmpty(mdlheadlamp.YGZDZPXZ.Trim()) || string.IsNullOrEmpty(mdlheadlamp.YGZDYPXZ.Trim()))
                                 {
@@ -1680,7 +1680,7 @@ namespace WelriRex
                                 }
                                 // The inner right lamp takes its standard from the same YGYD limit
                                 // fields as the outer right lamp.
-                                strStandard = "右" + mdlheadlamp.YGYDZPXZ + FromTo + "左" + mdlheadlamp.YGYDYPXZ;
+                                strStandard = "右" + mdlheadlamp.YGYDYPXZ + FromTo + "左" + mdlheadlamp.YGYDZPXZ;
                                 tpl = dicTestItem["key70"];
                                 if (string.IsNullOrEmpty(mdlheadlamp.YGYDZPXZ.Trim()) || string.IsNullOrEmpty(mdlheadlamp.YGYDYPXZ.Trim()))
                                 {
@@ -1688,7 +1688,10 @@ namespace WelriRex
                                 }
                                 // The verdict for this row is always NoAudit with an empty grade,
                                 // as for the other horizontal offsets.
-                                dicTestItem["key70"] = new Tuple<string, string, string, string, string, string>("70", "右内灯远光水平偏移量", strTemp, strStandard, NoAudit, "");
+                                if (bShowDGSPPY)
+                                {
+                                    dicTestItem["key70"] = new Tuple<string, string, string, string, string, string>("70", "右内灯远光水平偏移量", strTemp, strStandard, NoAudit, "");
+                                }
                             }
                         }
                         #endregion

@@ -324,7 +324,7 @@ namespace WelriRex
             dr["CCRQ"] = Convert.ToDateTime(Vehicle_Info.CCRQ).ToString("yyyy-MM-dd");
             dr["CCDJRQ"] = Convert.ToDateTime(Vehicle_Info.CCDJRQ).ToString("yyyy-MM-dd");
             dr["VIN"] = Vehicle_Info.VIN;
-            dr["CLZL"] = Vehicle_Info.XH;
+            dr["CLZL"] = Vehicle_Info.CLZL;
             dr["CSYS"] = Vehicle_Info.CSYS == "" ? null : Vehicle_Info.CSYS;
 
             string strZCZWZ = Vehicle_Info.ZCZWZ;

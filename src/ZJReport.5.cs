@@ -1251,8 +1251,8 @@ namespace WelriRex
 
             #endregion
             #region//自由加速
-            // ZYJS falls back through X4 first. The X6 record is loaded below only when X4 is not
-            // among the test items.
+            // ZYJS falls back through X4 first. The X6 record is loaded below only when neither
+            // gave a record.
             if (string.IsNullOrEmpty(model_ZYJS.JCLSH))
                 model_ZYJS = Get_RESULT_ZYJS(GetPQJCLSH("X4"));
             // jyxm is read from the vehicle record of the serial number model_ZYJS holds, and
@@ -1269,7 +1269,7 @@ namespace WelriRex
                 if (!string.IsNullOrEmpty(model_ZYJS.ZYJSJG3))
                     drPF["ZYJSJG3"] = model_ZYJS.ZYJSJG3;
             }
-            else
+            else if (string.IsNullOrEmpty(model_ZYJS.JCLSH))
             {
                 model_ZYJS = Get_RESULT_ZYJS(GetPQJCLSH("X6"));
                 jyxm = bllVEHICLE.GetModel(model_ZYJS.JCLSH).JYXM;

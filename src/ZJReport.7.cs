@@ -22,13 +22,18 @@ namespace WelriRex
             List<int> lstCheck = new List<int>();
             List<int> lstCheckC = new List<int>();
             RESULT_CHASISS_MANUAL_ZJ_BLL bll_RESULT_CHASISS_MANUAL_ZJ_BLL = new RESULT_CHASISS_MANUAL_ZJ_BLL();
-            // Every column starts as Nothing. The section checks further down rely on this,
-            // because a section still equal to Nothing had no items appended.
+            // Every column starts as Nothing, except the defect sections, which start empty so
+            // that they hold only the codes appended to them.
             DataRow drSJ = dtSJ.NewRow();
             for (int i = 0; i < dtSJ.Columns.Count; i++)
             {
                 drSJ[dtSJ.Columns[i]] = Nothing;
             }
+            drSJ["WYXRZBHGX"] = Empty;
+            drSJ["GZXXZD"] = Empty;
+            drSJ["WGJC"] = Empty;
+            drSJ["YXJC"] = Empty;
+            drSJ["DPJC"] = Empty;
             drSJ["JCLSH"] = JCLSH;
             // All linked records write into the same row, so for a plain value column the last
             // record that sets it wins. Tick columns are only set, never cleared, in the non-empty
@@ -171,10 +176,9 @@ namespace WelriRex
                     drSJ["ZXPZDZYZDL"] = NothingC;
                 }
                 BLL.RESULT_OVERALLSIZE_BLL bll_RESULT_OVERALLSIZE_BLL = new BLL.RESULT_OVERALLSIZE_BLL();
-                // The filter uses JCLSH, not the record of this pass, so every pass reads the same
-                // rows. Single quotes are doubled to stay inside the SQL literal, and a null JCLSH
-                // matches as an empty string. With several rows, the last row's sizes remain.
-                RESULT_OVERALLSIZE[] arrOVERALLSIZE = bll_RESULT_OVERALLSIZE_BLL.GetModelList("JCLSH='" + (JCLSH ?? string.Empty).Replace("'", "''") + "'");
+                // The filter uses the record of this pass. Single quotes are doubled to stay inside
+                // the SQL literal. With several rows, the last row's sizes remain.
+                RESULT_OVERALLSIZE[] arrOVERALLSIZE = bll_RESULT_OVERALLSIZE_BLL.GetModelList("JCLSH='" + lstJCLSH[indexJCLSH].Replace("'", "''") + "'");
                 for (int i = 0; i < arrOVERALLSIZE.Length; i++)
                 {
                     drSJ["ZCSCWKCCCD"] = arrOVERALLSIZE[i].ZCSCWKCCCD;
@@ -268,33 +272,30 @@ namespace WelriRex
                         }
                     }
                 }
-
-
-                // These checks run inside the record loop. A section already replaced with
-                // NothingC on an earlier pass has later items appended after NothingC, not after
-                // Nothing.
-                if (drSJ["WYXRZBHGX"].ToString() == Nothing)
-                {
-                    drSJ["WYXRZBHGX"] = NothingC;
-                }
-                if (drSJ["GZXXZD"].ToString() == Nothing)
-                {
-                    drSJ["GZXXZD"] = NothingC;
-                }
-                if (drSJ["WGJC"].ToString() == Nothing)
-                {
-                    drSJ["WGJC"] = NothingC;
-                }
-                if (drSJ["YXJC"].ToString() == Nothing)
-                {
-                    drSJ["YXJC"] = NothingC;
-                }
-                if (drSJ["DPJC"].ToString() == Nothing)
-                {
-                    drSJ["DPJC"] = NothingC;
-                }
             }
-            // Exactly one row is added. With no linked records it holds only Nothing and JCLSH.
+            // A defect section that no record gave a code shows NothingC.
+            if (drSJ["WYXRZBHGX"].ToString() == Empty)
+            {
+                drSJ["WYXRZBHGX"] = NothingC;
+            }
+            if (drSJ["GZXXZD"].ToString() == Empty)
+            {
+                drSJ["GZXXZD"] = NothingC;
+            }
+            if (drSJ["WGJC"].ToString() == Empty)
+            {
+                drSJ["WGJC"] = NothingC;
+            }
+            if (drSJ["YXJC"].ToString() == Empty)
+            {
+                drSJ["YXJC"] = NothingC;
+            }
+            if (drSJ["DPJC"].ToString() == Empty)
+            {
+                drSJ["DPJC"] = NothingC;
+            }
+            // Exactly one row is added. With no linked records it holds only Nothing, JCLSH and
+            // NothingC in the defect sections.
             dtSJ.Rows.Add(drSJ);
             return dtSJ;
         }

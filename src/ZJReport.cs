@@ -351,7 +351,7 @@ namespace WelriRex
                 dr["ZC_CSYS"] = Vehicle_Info.CSYS;
                 dr["ZC_VIN"] = Vehicle_Info.VIN;
                 dr["ZC_FDJH"] = Vehicle_Info.FDJH;
-                dr["ZC_LXDZ"] = Vehicle_Info.XZQY;
+                dr["ZC_LXDZ"] = Vehicle_Info.LXDZ;
                 if (!IsQCLC)
                 {
                     dr["GC_HPHM"] = Nothing;

@@ -27,8 +27,8 @@ namespace WelriRex
             #region 获取轮胎花纹深度状况检验结果
             if (!string.IsNullOrEmpty(M_RESULT_CHASISS_MANUAL_ZJ.LTHWSD_PD))
             {
-                // Code "2" counts one FJX_F failure and fails the grade. Codes "10" and "11" each
-                // count one FJX_YJ_T. Empty or other codes change nothing.
+                // Code "2" counts one FJX_F failure and fails the grade. Code "10" counts one
+                // FJX_YJ_T and "11" one FJX_EJ_T. Empty or other codes change nothing.
                 if (M_RESULT_CHASISS_MANUAL_ZJ.LTHWSD_PD == "2")
                 {
                     // Each of the six items is checked on its own, so FJX_F can rise by up to 6 in
@@ -43,7 +43,7 @@ namespace WelriRex
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.LTHWSD_PD == "11")
                 {
-                    dicLevel["FJX_YJ_T"] = dicLevel["FJX_YJ_T"] + 1;
+                    dicLevel["FJX_EJ_T"] = dicLevel["FJX_EJ_T"] + 1;
                 }
             }
             #endregion
@@ -62,7 +62,7 @@ namespace WelriRex
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.MCBL_PD == "11")
                 {
-                    dicLevel["FJX_YJ_T"] = dicLevel["FJX_YJ_T"] + 1;
+                    dicLevel["FJX_EJ_T"] = dicLevel["FJX_EJ_T"] + 1;
                 }
             }
             #endregion
@@ -81,7 +81,7 @@ namespace WelriRex
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.CSYJSSL_PD == "11")
                 {
-                    dicLevel["FJX_YJ_T"] = dicLevel["FJX_YJ_T"] + 1;
+                    dicLevel["FJX_EJ_T"] = dicLevel["FJX_EJ_T"] + 1;
                 }
             }
             #endregion
@@ -100,7 +100,7 @@ namespace WelriRex
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.DCBWGDC_PD == "11")
                 {
-                    dicLevel["FJX_YJ_T"] = dicLevel["FJX_YJ_T"] + 1;
+                    dicLevel["FJX_EJ_T"] = dicLevel["FJX_EJ_T"] + 1;
                 }
             }            
             #endregion
@@ -119,7 +119,7 @@ namespace WelriRex
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.CSBMTZ_PD == "11")
                 {
-                    dicLevel["FJX_YJ_T"] = dicLevel["FJX_YJ_T"] + 1;
+                    dicLevel["FJX_EJ_T"] = dicLevel["FJX_EJ_T"] + 1;
                 }
             }
             #endregion
@@ -138,7 +138,7 @@ namespace WelriRex
                 }
                 else if (M_RESULT_CHASISS_MANUAL_ZJ.ZXPZDZYZDL_PD == "11")
                 {
-                    dicLevel["FJX_YJ_T"] = dicLevel["FJX_YJ_T"] + 1;
+                    dicLevel["FJX_EJ_T"] = dicLevel["FJX_EJ_T"] + 1;
                 }
             }
             #endregion

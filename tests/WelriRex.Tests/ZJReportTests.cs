@@ -16,7 +16,7 @@ namespace WelriRex.Tests
 
         private static RESULT_VEHICLE_INFO Car(string jclsh = Jclsh, string jylbdh = "01,", string jyxm = "B1,")
         {
-            return Vehicle(jclsh, new { JYLBDH = jylbdh, JYXM = jyxm, CYS = "5", ZJLSH = "ZJ01", CCRQ = "2019-12-01" });
+            return Vehicle(jclsh, new { JYLBDH = jylbdh, JYXM = jyxm, CYS = "5", ZJLSH = "ZJ01", CCRQ = "2019-12-01", CLZL = "小型轿车", LXDZ = "西路2号", XZQY = "西区" });
         }
 
         private static void Brake(string jclsh, string yzzdlvPd, string yzbphlv = "5", string yzbphlvPd = "1")
@@ -29,21 +29,32 @@ namespace WelriRex.Tests
         {
             Brake(Jclsh, "1");
             Insert("RESULT_ASM", new { JCLSH = Jclsh, CO2540JG = "0.30", CO2540XZ = "0.50", CO2540_PD = "1" });
-            DataSet ds = new ZJReport(Car(jyxm: "B1,X2,"), true).BindReportResource_Report(Report("ZJReport_Report"));
+            Insert("RESULT_ROAD", new { JCLSH = Jclsh, LSZC_PD = "1", LSZCJL = "0" });
+            Insert("RESULT_LAMP_ZJ", new { JCLSH = Jclsh, ZNDYGSPPY_PD = "1", ZNDYGSPPYL = "-30", YGZDYPXZ = "350", YGZDZPXZ = "170", YNDYGSPPY_PD = "1", YNDYGSPPYL = "20", YGYDYPXZ = "100", YGYDZPXZ = "350" });
+            DataSet ds = new ZJReport(Car(jyxm: "B1,X2,R2,H2,H3,"), true) { bShowDGSPPY = true }.BindReportResource_Report(Report("ZJReport_Report"));
 
             Assert.Equal("ZJ01", ds.Tables["dtBase"].Rows[0]["ZJLSH"]);
+            Assert.Equal("西路2号", ds.Tables["dtBase"].Rows[0]["ZC_LXDZ"]);
             Assert.Equal("合格", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
             Assert.Equal("一轴制动率(%)", ds.Tables["dtYQ_Item"].Rows[0]["BG_ITEM_1"]);
             Assert.Equal("65", ds.Tables["dtYQ_Data"].Rows[0]["BG_DATA_1"]);
             Assert.Equal("≥60", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_1"]);
             Assert.Equal("合格", ds.Tables["dtYQ_PD"].Rows[0]["BG_PD_1"]);
             Assert.Equal("1", ds.Tables["dtYQ_Seq"].Rows[0]["YQ_Seq_1"]);
-            Assert.Equal("稳态2540工况CO(%)", ds.Tables["dtYQ_Item"].Rows[0]["BG_ITEM_3"]);
-            Assert.Equal("≤0.50", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_3"]);
+            Assert.Equal("路试坡道驻车", ds.Tables["dtYQ_Item"].Rows[0]["BG_ITEM_3"]);
+            Assert.Equal("合格", ds.Tables["dtYQ_PD"].Rows[0]["BG_PD_3"]);
+            Assert.Equal("稳态2540工况CO(%)", ds.Tables["dtYQ_Item"].Rows[0]["BG_ITEM_4"]);
+            Assert.Equal("≤0.50", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_4"]);
+            Assert.Equal("右350～左170", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_5"]);
+            Assert.Equal("右100～左350", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_6"]);
             RESULT_VEHICLE_INFO stored = new RESULT_VEHICLE_INFO_BLL().GetModel(Jclsh);
             Assert.Equal("1", stored.Z_RESULT);
             Assert.Equal("A12345", stored.HPHM);
-            Assert.Equal("B1,X2,", stored.JYXM);
+            Assert.Equal("B1,X2,R2,H2,H3,", stored.JYXM);
+
+            // The horizontal lamp offsets are printed only when asked for.
+            ds = new ZJReport(stored, true).BindReportResource_Report(Report("ZJReport_Report"));
+            Assert.DoesNotContain("右内灯远光水平偏移量", ds.Tables["dtYQ_Item"].Rows[0].ItemArray);
         }
 
         private static void Manual(string jclsh, string rgjybhgx)
@@ -76,15 +87,19 @@ namespace WelriRex.Tests
             Assert.Equal("√", sj["MCBL_SFWH"]);
             Assert.Equal("√", sj["CSBMTZ_PS_1"]);
             Assert.Equal("4500", sj["ZCSCWKCCCD"]);
-            Assert.Equal("-3、", sj["WYXRZBHGX"]);
-            Assert.Equal("-12、", sj["GZXXZD"]);
+            Assert.Equal("3、", sj["WYXRZBHGX"]);
+            Assert.Equal("12、", sj["GZXXZD"]);
+            Assert.Equal("无", sj["DPJC"]);
 
             // A retest lists its own defects; a code already listed is not repeated.
             Vehicle("Z20260301002-01");
-            Manual("Z20260301002-01", "22,");
-            Manual("Z20260301002-02", "22,31,");
+            Manual("Z20260301002-01", "3,");
+            Manual("Z20260301002-02", "3,22,31,");
+            Insert("RESULT_OVERALLSIZE", new { JCLSH = "Z20260301002-01", ZCSCWKCCCD = "4600" });
             sj = new ZJReport(Car("Z20260301002-02"), false).BindReportResource_RG(Report("ZJReport_RG")).Tables["dtSJ"].Rows[0];
-            Assert.Equal("-22、31、", sj["WGJC"]);
+            Assert.Equal("3、", sj["WYXRZBHGX"]);
+            Assert.Equal("22、31、", sj["WGJC"]);
+            Assert.Equal("4600", sj["ZCSCWKCCCD"]);
         }
 
         [Fact]
@@ -145,6 +160,12 @@ namespace WelriRex.Tests
             Assert.Equal("二级", ds.Tables["dtYQ_PD"].Rows[0]["BG_PD_2"]);
             Assert.Equal("经检验，该车符合JT/T198的相关技术要求，技术等级评为二级车辆", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
 
+            // A manual item graded 二级 lowers a grade-one vehicle to 二级.
+            Brake("Z20260301005", "1", "15");
+            Insert("RESULT_CHASISS_MANUAL_ZJ", new { JCLSH = "Z20260301005", ZXPZDZYZDL_PD = "11" });
+            ds = new ZJReport(Car("Z20260301005", "12,"), true).BindReportResource_Report(Report("ZJReport_Report"));
+            Assert.Equal("经检验，该车符合JT/T198的相关技术要求，技术等级评为二级车辆", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
+
             Brake("Z20260301004", "2", "15");
             ds = new ZJReport(Car("Z20260301004", "12,"), true).BindReportResource_Report(Report("ZJReport_Report"));
             Assert.Equal("经检验，该车不符合JT/T198的相关技术要求，技术等级评为不合格车辆", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
@@ -185,6 +206,7 @@ namespace WelriRex.Tests
             DataSet ds = new ZJReport(CarWithEmissionInspection(20), true).BindReportResource_YQ(Report("ZJReport_YQ"));
 
             Assert.Equal("A12345", ds.Tables["dtBase"].Rows[0]["ZC_HPHM"]);
+            Assert.Equal("小型轿车", ds.Tables["dtBase"].Rows[0]["CLZL"]);
             Assert.Equal("65", ds.Tables["dtBrakeD"].Rows[0]["YZZDLV"]);
             Assert.Equal("合格", ds.Tables["dtBrakeD"].Rows[0]["YZZDLV_PD"]);
             Assert.Equal("12000*", ds.Tables["dtLamp"].Rows[0]["ZWDYGGQ"]);
@@ -201,6 +223,11 @@ namespace WelriRex.Tests
             ds = new ZJReport(Vehicle("Z20260301002", new { HPHM = "B12345", JYXM = "B1,X6,", CCRQ = "2019-12-01" }), true).BindReportResource_YQ(Report("ZJReport_YQ"));
             Assert.Equal("1.2", ds.Tables["dtPF"].Rows[0]["ZYJSJG1"]);
             Assert.Equal("1.4", ds.Tables["dtPF"].Rows[0]["ZYJSJG3"]);
+
+            // A free-acceleration record of the inspection's own is kept.
+            Insert("RESULT_ZYJS", new { JCLSH = "Z20260301003", ZYJSJG2 = "0.6", ZYJSJG3 = "0.7", ZYJSJG4 = "0.8" });
+            ds = new ZJReport(Vehicle("Z20260301003", new { HPHM = "C12345", JYXM = "B1,X6,", CCRQ = "2019-12-01" }), true).BindReportResource_YQ(Report("ZJReport_YQ"));
+            Assert.Equal("0.6", ds.Tables["dtPF"].Rows[0]["ZYJSJG1"]);
         }
 
         [Fact]
