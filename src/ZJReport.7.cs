@@ -411,7 +411,7 @@ namespace WelriRex
         private DataTable AddEJRow(DataTable dt, object model)
         {
             DataRow dr = SetDataTableDefaultValue(ref dt, Nothing);
-            foreach (System.Reflection.PropertyInfo property in model.GetType().GetProperties())
+            foreach (System.Reflection.PropertyInfo property in new ModelReflection().GetPropertyInfos(model.GetType()))
             {
                 string value = property.GetValue(model, null) as string;
                 if (property.Name != "JCLSH" && dt.Columns.Contains(property.Name) && !string.IsNullOrEmpty(value))
