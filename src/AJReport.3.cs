@@ -869,8 +869,8 @@ namespace WelriRex
             return strResult;
         }
         /// <summary>
-        /// Appends the base row for the size, weight and road-test report. It also merges the size
-        /// and kerb-mass records across all JCLSH values.
+        /// Appends the base row for the size, weight and road-test report. It also merges the size,
+        /// kerb-mass and road-test records across all JCLSH values.
         /// </summary>
         public DataTable GetDataTableReportSLMT_Base(DataTable dtBase)
         {

@@ -239,8 +239,8 @@ namespace WelriRex
             return dtWKCC;
         }
 	   /// <summary>
-	   /// Road test row. There is no AutoMapping here, so only the first run's road record is used
-	   /// and later runs are ignored.
+	   /// Road test row. Each run's road record is mapped onto the first with AutoMapping, so a
+	   /// later run's non-empty values replace the earlier ones.
 	   /// </summary>
 	   public DataTable GetDataTableReportSLMT_LS(System.Data.DataTable dtLS)
         {
