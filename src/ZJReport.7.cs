@@ -29,11 +29,11 @@ namespace WelriRex
             {
                 drSJ[dtSJ.Columns[i]] = Nothing;
             }
-            string[] defectSections = { "WYXRZBHGX", "GZXXZD", "WGJC", "YXJC", "DPJC" };
-            foreach (string section in defectSections)
-            {
-                drSJ[section] = Empty;
-            }
+            drSJ["WYXRZBHGX"] = Empty;
+            drSJ["GZXXZD"] = Empty;
+            drSJ["WGJC"] = Empty;
+            drSJ["YXJC"] = Empty;
+            drSJ["DPJC"] = Empty;
             drSJ["JCLSH"] = JCLSH;
             // All linked records write into the same row, so for a plain value column the last
             // record that sets it wins. Tick columns are only set, never cleared, in the non-empty
@@ -274,12 +274,25 @@ namespace WelriRex
                 }
             }
             // A defect section that no record gave a code shows NothingC.
-            foreach (string section in defectSections)
+            if (drSJ["WYXRZBHGX"].ToString() == Empty)
             {
-                if (drSJ[section].ToString() == Empty)
-                {
-                    drSJ[section] = NothingC;
-                }
+                drSJ["WYXRZBHGX"] = NothingC;
+            }
+            if (drSJ["GZXXZD"].ToString() == Empty)
+            {
+                drSJ["GZXXZD"] = NothingC;
+            }
+            if (drSJ["WGJC"].ToString() == Empty)
+            {
+                drSJ["WGJC"] = NothingC;
+            }
+            if (drSJ["YXJC"].ToString() == Empty)
+            {
+                drSJ["YXJC"] = NothingC;
+            }
+            if (drSJ["DPJC"].ToString() == Empty)
+            {
+                drSJ["DPJC"] = NothingC;
             }
             // Exactly one row is added. With no linked records it holds only Nothing, JCLSH and
             // NothingC in the defect sections.
