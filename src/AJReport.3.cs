@@ -565,8 +565,8 @@ namespace WelriRex
 
         /// <summary>
         /// Fills one result row. Every column starts as Pass, and everything becomes Nothing when
-        /// no manual chassis inspection exists. Any exception while filling is swallowed, and the
-        /// row is still added with whatever was set so far.
+        /// no manual chassis inspection exists. An exception while filling, such as a failure code
+        /// that is not a number, is thrown on to the caller, and no row is added.
         /// </summary>
         public DataTable GetDataTableRG_Result(DataTable dtResult)
         {
@@ -810,7 +810,7 @@ namespace WelriRex
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             dtResult.Rows.Add(dr);
@@ -989,15 +989,16 @@ namespace WelriRex
                     {
                         strXN += string.Format("协调时间(s):{0},", modelRoad.LSZDXTSJ);
                     }
+                    // LSZDPPQK 1 means no deviation, as in the instrument report.
                     if (!string.IsNullOrEmpty(modelRoad.LSZDPPQK)) 
                     {
-                        if (Convert.ToInt32(modelRoad.LSZDPPQK) == 0)
+                        if (Convert.ToInt32(modelRoad.LSZDPPQK) == 1)
                         {
-                            strXN += string.Format("协调时间(s):{0},", modelRoad.LSZDXTSJ);
+                            strXN += "制动稳定性:不跑偏,";
                         }
                         else
                         {
-                            strXN += string.Format("协调时间(s):{0},", modelRoad.LSZDXTSJ);
+                            strXN += "制动稳定性:跑偏,";
                         }
                     }
 

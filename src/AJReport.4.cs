@@ -282,17 +282,17 @@ namespace WelriRex
                         xn += string.Format("协调时间(s):{0},", model.LSZDXTSJ);
                     }
 
-                    // Both branches add the same text, so LSZDPPQK only needs to be numeric here.
-                    // A non-numeric value throws.
+                    // LSZDPPQK 1 means no deviation, as in the instrument report. A non-numeric
+                    // value throws.
                     if (!string.IsNullOrEmpty(model.LSZDPPQK))
                     {
-                        if (Convert.ToInt32(model.LSZDPPQK) == 0)
+                        if (Convert.ToInt32(model.LSZDPPQK) == 1)
                         {
-                            xn += string.Format("协调时间(s):{0},", model.LSZDXTSJ); 
+                            xn += "制动稳定性:不跑偏,"; 
                         }
                         else
                         {
-                            xn += string.Format("协调时间(s):{0},", model.LSZDXTSJ); 
+                            xn += "制动稳定性:跑偏,"; 
                         }
                     }
 
@@ -408,14 +408,14 @@ namespace WelriRex
                 }
                 if (!string.IsNullOrEmpty(model.DSCO_PD) && !string.IsNullOrEmpty(model.GDSCO_PD))
                 {
-                    // The low- and high-idle codes are combined with a bitwise AND, not a logical
-                    // one. For example, 1 & 1 = 1, 1 & 2 = 0 and 2 & 2 = 2. int.Parse throws on
-                    // non-numeric codes, and this happens outside the try block.
-                    dr["DS_PD"] = (int.Parse(model.DSCO_PD) & int.Parse(model.GDSCO_PD));
+                    // A fail (2) in either the low- or the high-idle code gives 2. Otherwise the
+                    // codes are combined with a bitwise AND, so 1 & 1 = 1 and 1 & 3 = 1. int.Parse
+                    // throws on non-numeric codes, and this happens outside the try block.
+                    dr["DS_PD"] = int.Parse(model.DSCO_PD) == 2 || int.Parse(model.GDSCO_PD) == 2 ? 2 : (int.Parse(model.DSCO_PD) & int.Parse(model.GDSCO_PD));
                 }
                 if (!string.IsNullOrEmpty(model.DSHC_PD) && !string.IsNullOrEmpty(model.GDSHC_PD))
                 {
-                    dr["GDS_PD"] = (int.Parse(model.DSHC_PD) & int.Parse(model.GDSHC_PD));
+                    dr["GDS_PD"] = int.Parse(model.DSHC_PD) == 2 || int.Parse(model.GDSHC_PD) == 2 ? 2 : (int.Parse(model.DSHC_PD) & int.Parse(model.GDSHC_PD));
                 }
                 if (!string.IsNullOrEmpty(model.SDSJCCS))
                 {
@@ -860,7 +860,8 @@ namespace WelriRex
         /// <summary>
         /// Looks up every vehicle record whose JCLSH matches this one apart from its last three
         /// characters. JCLSH must be at least three characters long, or Substring throws. The
-        /// method returns 0 when no record matches.
+        /// method returns the JCXH of the last such record whose JCXH is not 5, or 0 when there is
+        /// none.
         /// </summary>
         private int ReSetJCXH(string JCLSH)
         {
@@ -873,9 +874,9 @@ namespace WelriRex
                             JCLSH.Substring(0,JCLSH.Length-3).Replace("'", "''")));
             for (int i = dt.Rows.Count-1; i >=0; i--)
             {
-                if (Convert.ToInt32(dt.Rows[ret]["JCXH"]) != 5)
+                if (Convert.ToInt32(dt.Rows[i]["JCXH"]) != 5)
                 {
-                    return Convert.ToInt32(dt.Rows[ret]["JCXH"]);
+                    return Convert.ToInt32(dt.Rows[i]["JCXH"]);
                 }
             }
 

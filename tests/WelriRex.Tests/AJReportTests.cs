@@ -157,6 +157,12 @@ namespace WelriRex.Tests
             ds = new AJReport(Vehicle("A20260301002", new { CLZLDH = "Z11", JYLBDH = "01", CLXXSJ = "2026-03-01" }), true).BindReportResource_RG(Report("AJReport_RG"));
             Assert.Equal("○", ds.Tables["dtPD"].Rows[0]["PD_7"]);
             Assert.Equal("-", ds.Tables["dtPD"].Rows[0]["PD_11"]);
+
+            // A failure code that is not a plain number stops the report instead of leaving the
+            // item passed.
+            Insert("RESULT_CHASISS_MANUAL", new { JCLSH = "A20260301003", RGJYBHGX = "G3-左前灯破损," });
+            AJReport letterCode = new AJReport(Vehicle("A20260301003", new { HPHM = "C12345", CLZLDH = "K11", JYLBDH = "01", CLXXSJ = "2026-03-01" }), true);
+            Assert.Throws<FormatException>(() => letterCode.BindReportResource_RG(Report("AJReport_RG")));
         }
 
         [Fact]
@@ -190,11 +196,18 @@ namespace WelriRex.Tests
             Assert.Equal("1", ds.Tables["SDS"].Rows[0]["DS_PD"]);
 
             Insert("RESULT_ROAD", new { JCLSH = "A20260301002-01", LSZD_PD = "2", LSZDJL = "6.8" });
-            Insert("RESULT_ROAD", new { JCLSH = "A20260301002-02", LSZD_PD = "1", LSZDJL = "5.2" });
+            Insert("RESULT_ROAD", new { JCLSH = "A20260301002-02", LSZD_PD = "1", LSZDJL = "5.2", LSZDXTSJ = "0.4", LSZDPPQK = "2" });
+            // A failed high idle with a passing low idle fails the combined CO verdict.
+            Insert("RESULT_SDS", new { JCLSH = "A20260301002-02", DSCO = "0.3", DSHC = "50", DSHCXZ = "100", GDSCO = "0.5", GDSCOXZ = "0.3", GDSHC = "20", GDSHCXZ = "100", DSCO_PD = "1", GDSCO_PD = "2" });
             Vehicle("A20260301002-01");
             AJReport retest = new AJReport(Vehicle("A20260301002-02", new { ZZL = "1800" }), false);
-            Assert.Equal("合格", retest.BindReportResource_SLMT(Report("AJReport_SLMT")).Tables["JBXX"].Rows[0]["LSZDXN_PD"]);
-            Assert.StartsWith("制动距离(m):5.2,", (string)retest.GetDataTableReportSLMT_LS(Report("AJReport_SLMT").Tables["JBXX"]).Rows[0]["LSZDXN"]);
+            ds = retest.BindReportResource_SLMT(Report("AJReport_SLMT"));
+            const string roadText = "制动距离(m):5.2,协调时间(s):0.4,制动稳定性:跑偏,坡度驻车：在20%坡度上正反向停车保持5min固定不变。";
+            Assert.Equal("合格", ds.Tables["JBXX"].Rows[0]["LSZDXN_PD"]);
+            Assert.Equal(roadText, ds.Tables["JBXX"].Rows[0]["LSZDXN"]);
+            Assert.Equal(roadText, retest.GetDataTableReportSLMT_LS(Report("AJReport_SLMT").Tables["JBXX"]).Rows[0]["LSZDXN"]);
+            Assert.Equal("2", ds.Tables["SDS"].Rows[0]["DS_PD"]);
+            Assert.Equal("不合格", ds.Tables["SDS"].Rows[0]["SDS_PD"]);
         }
 
         [Fact]
