@@ -33,13 +33,13 @@ namespace WelriRex
             Type tType = t.GetType();
             foreach (PropertyInfo sp in sProps)
             {
-                // Target properties are matched by exact name only; a property type mismatch or a
-                // read-only target makes SetValue throw.
+                // Target properties are matched by exact name only; a read-only target is skipped,
+                // and a property type mismatch makes SetValue throw.
                 PropertyInfo tp = tType.GetProperty(sp.Name);
                 object value = sp.GetValue(s, null);
                 // Null values and values whose ToString is empty are skipped, so existing target
                 // values are kept rather than cleared.
-                if (tp != null && value != null && !string.IsNullOrEmpty(value.ToString()))
+                if (tp != null && tp.CanWrite && value != null && !string.IsNullOrEmpty(value.ToString()))
                 {
                     tp.SetValue(t, value, null);
                 }
