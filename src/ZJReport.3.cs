@@ -1213,11 +1213,11 @@ namespace WelriRex
                         }
                         // The opacity points have no verdict code of their own. A row is written
                         // whenever the measured value is non-empty, and the verdict is computed
-                        // here from the numbers.
+                        // here from the numbers; with a blank limit it is NoAudit, with no grade.
                         if (!string.IsNullOrEmpty(mdlld.GXSXS80))
                         {
                             strJCDJ = "";
-                            if (Convert.ToDouble(mdlld.GXSXS80) > Convert.ToDouble(mdlld.GXSXSXZ))
+                            if (!string.IsNullOrEmpty(mdlld.GXSXSXZ.Trim()) && Convert.ToDouble(mdlld.GXSXS80) > Convert.ToDouble(mdlld.GXSXSXZ))
                             {
                                 strJCDJ = "GJX";
                             }
@@ -1230,12 +1230,12 @@ namespace WelriRex
                             // Equality passes. For example, GXSXS80 "1.0" against a limit of "1.0"
                             // gives PassC with no grade. "1.2" gives FailC together with grade
                             // GJX, the same comparison used above.
-                            dicTestItem["key51"] = new Tuple<string, string, string, string, string, string>("51", "光吸收系数(80%)", mdlld.GXSXS80, strStandard, Convert.ToDouble(mdlld.GXSXS80) <= Convert.ToDouble(mdlld.GXSXSXZ) ? (PassC) : (FailC), strJCDJ);
+                            dicTestItem["key51"] = new Tuple<string, string, string, string, string, string>("51", "光吸收系数(80%)", mdlld.GXSXS80, strStandard, string.IsNullOrEmpty(mdlld.GXSXSXZ.Trim()) ? NoAudit : Convert.ToDouble(mdlld.GXSXS80) <= Convert.ToDouble(mdlld.GXSXSXZ) ? (PassC) : (FailC), strJCDJ);
                         }
                         if (!string.IsNullOrEmpty(mdlld.GXSXS90))
                         {
                             strJCDJ = "";
-                            if (Convert.ToDouble(mdlld.GXSXS90) > Convert.ToDouble(mdlld.GXSXSXZ))
+                            if (!string.IsNullOrEmpty(mdlld.GXSXSXZ.Trim()) && Convert.ToDouble(mdlld.GXSXS90) > Convert.ToDouble(mdlld.GXSXSXZ))
                             {
                                 strJCDJ = "GJX";
                             }
@@ -1245,12 +1245,12 @@ namespace WelriRex
                             {
                                 strStandard = tpl.Item4;
                             }
-                            dicTestItem["key52"] = new Tuple<string, string, string, string, string, string>("52", "光吸收系数(90%)", mdlld.GXSXS90, strStandard, Convert.ToDouble(mdlld.GXSXS90) <= Convert.ToDouble(mdlld.GXSXSXZ) ? (PassC) : (FailC), strJCDJ);
+                            dicTestItem["key52"] = new Tuple<string, string, string, string, string, string>("52", "光吸收系数(90%)", mdlld.GXSXS90, strStandard, string.IsNullOrEmpty(mdlld.GXSXSXZ.Trim()) ? NoAudit : Convert.ToDouble(mdlld.GXSXS90) <= Convert.ToDouble(mdlld.GXSXSXZ) ? (PassC) : (FailC), strJCDJ);
                         }
                         if (!string.IsNullOrEmpty(mdlld.GXSXS100))
                         {
                             strJCDJ = "";
-                            if (Convert.ToDouble(mdlld.GXSXS100) > Convert.ToDouble(mdlld.GXSXSXZ))
+                            if (!string.IsNullOrEmpty(mdlld.GXSXSXZ.Trim()) && Convert.ToDouble(mdlld.GXSXS100) > Convert.ToDouble(mdlld.GXSXSXZ))
                             {
                                 strJCDJ = "GJX";
                             }
@@ -1260,7 +1260,7 @@ namespace WelriRex
                             {
                                 strStandard = tpl.Item4;
                             }
-                            dicTestItem["key53"] = new Tuple<string, string, string, string, string, string>("53", "光吸收系数(100%)", mdlld.GXSXS100, strStandard, Convert.ToDouble(mdlld.GXSXS100) <= Convert.ToDouble(mdlld.GXSXSXZ) ? (PassC) : (FailC), strJCDJ);
+                            dicTestItem["key53"] = new Tuple<string, string, string, string, string, string>("53", "光吸收系数(100%)", mdlld.GXSXS100, strStandard, string.IsNullOrEmpty(mdlld.GXSXSXZ.Trim()) ? NoAudit : Convert.ToDouble(mdlld.GXSXS100) <= Convert.ToDouble(mdlld.GXSXSXZ) ? (PassC) : (FailC), strJCDJ);
                         }
                         // Wheel power goes back to a stored verdict code. It is a lower limit,
                         // hence MoreThan with GLXZ.
@@ -1594,10 +1594,7 @@ namespace WelriRex
                             if (Convert.ToInt32(mdlheadlamp.YWDJGSPPY_PD) > 0)
                             {
                                 string strTemp = "";
-                                // Here the sign test itself uses Convert.ToInt32. The offset must
-                                // therefore be whole-number text for positive values too, or the
-                                // conversion throws.
-                                if (Convert.ToInt32(mdlheadlamp.YWDJGSPPYL) < 0)
+                                if (Convert.ToDecimal(mdlheadlamp.YWDJGSPPYL) < 0)
                                 {
                                     strTemp = "右" + Math.Abs(Convert.ToInt32(mdlheadlamp.YWDJGSPPYL));
                                 }
@@ -1668,9 +1665,7 @@ namespace WelriRex
                             if (Convert.ToInt32(mdlheadlamp.YNDYGSPPY_PD) > 0)
                             {
                                 string strTemp = "";
-                                // The sign test uses Convert.ToInt32 here as well, so both
-                                // positive and negative offsets must be whole numbers.
-                                if (Convert.ToInt32(mdlheadlamp.YNDYGSPPYL) < 0)
+                                if (Convert.ToDecimal(mdlheadlamp.YNDYGSPPYL) < 0)
                                 {
                                     strTemp = "右" + Math.Abs(Convert.ToInt32(mdlheadlamp.YNDYGSPPYL));
                                 }

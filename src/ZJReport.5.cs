@@ -1768,9 +1768,9 @@ namespace WelriRex
                     {
                         if (!string.IsNullOrEmpty(model_LAMP_ZJ.YWDYGSPPYL))
                             drLamp["YWDYGSPPYL"] = model_LAMP_ZJ.YWDYGSPPYL;
-                        if (!dicYQFailItems.ContainsKey("YWDYGSPPYL"))
+                        if (dicYQFailItems.ContainsKey("YWDYGSPPYL"))
                         {
-                            dicYQFailItems.Add("YWDYGSPPYL", "");
+                            dicYQFailItems["YWDYGSPPYL"] = "";
                         }
                     }
                     if (model_LAMP_ZJ.YWDJGCZPY_PD == "2")
@@ -1935,7 +1935,8 @@ namespace WelriRex
                     }
                     else
                     {
-                        drLamp["YNDJGSPPYL"] = model_LAMP_ZJ.YNDJGSPPYL;
+                        if (!string.IsNullOrEmpty(model_LAMP_ZJ.YNDJGSPPYL))
+                            drLamp["YNDJGSPPYL"] = model_LAMP_ZJ.YNDJGSPPYL;
                         if (dicYQFailItems.ContainsKey("YNDJGSPPYL"))
                         {
                             dicYQFailItems["YNDJGSPPYL"] = "";

@@ -799,8 +799,8 @@ namespace WelriRex
             }
             RESULT_CHASISS_MANUAL_ZJ_BLL bllRGZJ = new RESULT_CHASISS_MANUAL_ZJ_BLL();
             Model.RESULT_CHASISS_MANUAL_ZJ modRGZJ;
-            // Records are not merged. Each one writes onto the same row in turn, so a later record
-            // can overwrite or clear the marks of an earlier one.
+            // Records are not merged. Each one writes onto the same row in turn; a later record
+            // keeps the Fail marks of an earlier one.
             foreach (string jclshIndex in this.lstJCLSH)
             {
                 modRGZJ = bllRGZJ.GetModel(jclshIndex);
@@ -833,17 +833,17 @@ namespace WelriRex
                     {
                         for (iIndex = 1; iIndex < 85; iIndex++)
                         {
-                            dr[iIndex + "_PD"] = this.Pass;
+                            dr[iIndex + "_PD"] = dr[iIndex + "_PD"].ToString() == this.Fail ? this.Fail : this.Pass;
                         }
                     }
                 }
                 else
                 {
-                    // A blank manual defect list sets 1-84 to Nothing, which also wipes Fail marks
-                    // written by a previous record.
+                    // A blank manual defect list sets 1-84 to Nothing, except the Fail marks that
+                    // a previous record wrote.
                     for (iIndex = 1; iIndex < 85; iIndex++)
                     {
-                        dr[iIndex + "_PD"] = this.Nothing;
+                        dr[iIndex + "_PD"] = dr[iIndex + "_PD"].ToString() == this.Fail ? this.Fail : this.Nothing;
                     }
 
                 }
@@ -852,7 +852,7 @@ namespace WelriRex
                 {
                     for (iIndex = 85; iIndex < 102; iIndex++)
                     {
-                        dr[iIndex + "_PD"] = this.Pass;
+                        dr[iIndex + "_PD"] = dr[iIndex + "_PD"].ToString() == this.Fail ? this.Fail : this.Pass;
                     }
 
                     if (modRGZJ.DGJYBHGX != this.Nothing)
@@ -880,7 +880,7 @@ namespace WelriRex
                     {
                         for (iIndex = 85; iIndex < 102; iIndex++)
                         {
-                            dr[iIndex + "_PD"] = this.Pass;
+                            dr[iIndex + "_PD"] = dr[iIndex + "_PD"].ToString() == this.Fail ? this.Fail : this.Pass;
                         }
                     }
                 }
@@ -888,7 +888,7 @@ namespace WelriRex
                 {
                     for (iIndex = 85; iIndex < 102; iIndex++)
                     {
-                        dr[iIndex + "_PD"] = this.Nothing;
+                        dr[iIndex + "_PD"] = dr[iIndex + "_PD"].ToString() == this.Fail ? this.Fail : this.Nothing;
                     }
                 }
 

@@ -672,12 +672,17 @@ namespace WelriRex
         /// <returns></returns>
         public DataSet BindReportResource_Report(DataSet ds)
         {
+            // The counts start from zero on every call, so a second call on the same instance
+            // judges as the first.
+            foreach (string key in dicLevel.Keys.ToList())
+            {
+                dicLevel[key] = 0;
+            }
             #region A 获取基本信息 + 三、获取油气检测部分打印内容-红+绿
             DataTable dtBase = GetDataTableReport_Base(ds.Tables["dtBase"]);
             DataTable dtRG = GetDataTableReport_RG(ds.Tables["dtRG"]);
             // This must run before the checks below, because it fills the dicLevel counts they
-            // read. The counts are never reset, so a second call on the same instance adds to
-            // them.
+            // read.
             List<DataTable> YQResult = GetDataTableReport_YQ(ds);
             #endregion
 

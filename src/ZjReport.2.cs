@@ -247,9 +247,8 @@ namespace WelriRex
             catch (Exception)
             {
 
-                // Any query failure yields an empty code, which GetMSResult still writes out
-                // followed by a comma.
-                return "";
+                // A query failure is thrown on, so that no empty code takes the item's place.
+                throw;
             }
             
         }

@@ -1,5 +1,6 @@
 using System.Data;
 using BLL;
+using DBUtility;
 using Model;
 using Xunit;
 
@@ -30,8 +31,9 @@ namespace WelriRex.Tests
             Brake(Jclsh, "1");
             Insert("RESULT_ASM", new { JCLSH = Jclsh, CO2540JG = "0.30", CO2540XZ = "0.50", CO2540_PD = "1" });
             Insert("RESULT_ROAD", new { JCLSH = Jclsh, LSZC_PD = "1", LSZCJL = "0" });
-            Insert("RESULT_LAMP_ZJ", new { JCLSH = Jclsh, ZNDYGSPPY_PD = "1", ZNDYGSPPYL = "-30", YGZDYPXZ = "350", YGZDZPXZ = "170", YNDYGSPPY_PD = "1", YNDYGSPPYL = "20", YGYDYPXZ = "100", YGYDZPXZ = "350" });
-            DataSet ds = new ZJReport(Car(jyxm: "B1,X2,R2,H2,H3,"), true) { bShowDGSPPY = true }.BindReportResource_Report(Report("ZJReport_Report"));
+            Insert("RESULT_LAMP_ZJ", new { JCLSH = Jclsh, ZNDYGSPPY_PD = "1", ZNDYGSPPYL = "-30", YGZDYPXZ = "350", YGZDZPXZ = "170", YNDYGSPPY_PD = "1", YNDYGSPPYL = "20.5", YGYDYPXZ = "100", YGYDZPXZ = "350", YWDJGSPPY_PD = "1", YWDJGSPPYL = "10.5" });
+            Insert("RESULT_LD", new { JCLSH = Jclsh, GXSXS80 = "1.0", GXSXSXZ = "" });
+            DataSet ds = new ZJReport(Car(jyxm: "B1,X2,X5,R2,H2,H4,H3,"), true) { bShowDGSPPY = true }.BindReportResource_Report(Report("ZJReport_Report"));
 
             Assert.Equal("ZJ01", ds.Tables["dtBase"].Rows[0]["ZJLSH"]);
             Assert.Equal("西路2号", ds.Tables["dtBase"].Rows[0]["ZC_LXDZ"]);
@@ -45,12 +47,17 @@ namespace WelriRex.Tests
             Assert.Equal("合格", ds.Tables["dtYQ_PD"].Rows[0]["BG_PD_3"]);
             Assert.Equal("稳态2540工况CO(%)", ds.Tables["dtYQ_Item"].Rows[0]["BG_ITEM_4"]);
             Assert.Equal("≤0.50", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_4"]);
-            Assert.Equal("右350～左170", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_5"]);
-            Assert.Equal("右100～左350", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_6"]);
+            // An opacity point whose record holds no limit is printed without a verdict.
+            Assert.Equal("光吸收系数(80%)", ds.Tables["dtYQ_Item"].Rows[0]["BG_ITEM_5"]);
+            Assert.Equal("不判定", ds.Tables["dtYQ_PD"].Rows[0]["BG_PD_5"]);
+            Assert.Equal("右350～左170", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_6"]);
+            Assert.Equal("左10.5", ds.Tables["dtYQ_Data"].Rows[0]["BG_DATA_7"]);
+            Assert.Equal("左20.5", ds.Tables["dtYQ_Data"].Rows[0]["BG_DATA_8"]);
+            Assert.Equal("右100～左350", ds.Tables["dtYQ_STD"].Rows[0]["BG_STD_8"]);
             RESULT_VEHICLE_INFO stored = new RESULT_VEHICLE_INFO_BLL().GetModel(Jclsh);
             Assert.Equal("1", stored.Z_RESULT);
             Assert.Equal("A12345", stored.HPHM);
-            Assert.Equal("B1,X2,R2,H2,H3,", stored.JYXM);
+            Assert.Equal("B1,X2,X5,R2,H2,H4,H3,", stored.JYXM);
 
             // The horizontal lamp offsets are printed only when asked for.
             ds = new ZJReport(stored, true).BindReportResource_Report(Report("ZJReport_Report"));
@@ -95,8 +102,13 @@ namespace WelriRex.Tests
             Vehicle("Z20260301002-01");
             Manual("Z20260301002-01", "3,");
             Manual("Z20260301002-02", "3,22,31,");
+            DbHelper.ExecuteSql("update RESULT_CHASISS_MANUAL_ZJ set DGJYBHGX='90,' where JCLSH='Z20260301002-01'");
             Insert("RESULT_OVERALLSIZE", new { JCLSH = "Z20260301002-01", ZCSCWKCCCD = "4600" });
-            sj = new ZJReport(Car("Z20260301002-02"), false).BindReportResource_RG(Report("ZJReport_RG")).Tables["dtSJ"].Rows[0];
+            ds = new ZJReport(Car("Z20260301002-02"), false).BindReportResource_RG(Report("ZJReport_RG"));
+            // The retest's blank chassis list keeps the first inspection's failure.
+            Assert.Equal("×", ds.Tables["dtRG"].Rows[0]["90_PD"]);
+            Assert.Equal("-", ds.Tables["dtRG"].Rows[0]["91_PD"]);
+            sj = ds.Tables["dtSJ"].Rows[0];
             Assert.Equal("3、", sj["WYXRZBHGX"]);
             Assert.Equal("22、31、", sj["WGJC"]);
             Assert.Equal("4600", sj["ZCSCWKCCCD"]);
@@ -150,9 +162,14 @@ namespace WelriRex.Tests
             Assert.Equal("轮胎花纹深度、门窗玻璃、", ds.Tables["dtRG"].Rows[0]["FJX_MS"]);
             Assert.Equal("2", new RESULT_VEHICLE_INFO_BLL().GetModel(Jclsh).Z_RESULT);
 
+            // Two minor (YBX) lamp failures keep grade one, also when the report is bound again.
             Brake("Z20260301002", "1", "15");
-            ds = new ZJReport(Car("Z20260301002", "12,"), true).BindReportResource_Report(Report("ZJReport_Report"));
+            Insert("RESULT_LAMP_ZJ", new { JCLSH = "Z20260301002", ZWDYGCZPY_PD = "2", ZWDJGCZPY_PD = "2" });
+            ZJReport gradeOne = new ZJReport(Car("Z20260301002", "12,", "B1,H1,"), true);
+            ds = gradeOne.BindReportResource_Report(Report("ZJReport_Report"));
             Assert.Equal("一级", ds.Tables["dtYQ_PD"].Rows[0]["BG_PD_2"]);
+            Assert.Equal("经检验，该车符合JT/T198的相关技术要求，技术等级评为一级车辆", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
+            ds = gradeOne.BindReportResource_Report(Report("ZJReport_Report"));
             Assert.Equal("经检验，该车符合JT/T198的相关技术要求，技术等级评为一级车辆", ds.Tables["dtBase"].Rows[0]["JYJG_PD"]);
 
             Brake("Z20260301003", "1", "22");
@@ -203,7 +220,8 @@ namespace WelriRex.Tests
         [Fact]
         public void InstrumentReportFillsItsTablesAndGathersTheFailedItems()
         {
-            DataSet ds = new ZJReport(CarWithEmissionInspection(20), true).BindReportResource_YQ(Report("ZJReport_YQ"));
+            ZJReport report = new ZJReport(CarWithEmissionInspection(20), true);
+            DataSet ds = report.BindReportResource_YQ(Report("ZJReport_YQ"));
 
             Assert.Equal("A12345", ds.Tables["dtBase"].Rows[0]["ZC_HPHM"]);
             Assert.Equal("小型轿车", ds.Tables["dtBase"].Rows[0]["CLZL"]);
@@ -215,6 +233,12 @@ namespace WelriRex.Tests
             Assert.Equal("○", ds.Tables["dtPF"].Rows[0]["strQYCWQ_PD"]);
             Assert.Equal("左外灯远光光强不合格、", ds.Tables["dtOthers"].Rows[0]["FailItems"]);
             Assert.Equal("38.5", ds.Tables["dtOthers"].Rows[0]["SCSD"]);
+
+            // An item that failed in an earlier binding and passes now leaves the failed items.
+            DbHelper.ExecuteSql("update RESULT_LAMP_ZJ set YWDZ_PD='2', YWDYGSPPY_PD='2', YWDYGSPPYL='30'");
+            Assert.Equal("左外灯远光光强不合格、右外灯远光水平偏移不合格、", report.BindReportResource_YQ(Report("ZJReport_YQ")).Tables["dtOthers"].Rows[0]["FailItems"]);
+            DbHelper.ExecuteSql("update RESULT_LAMP_ZJ set YWDZ_PD='1', YWDYGSPPY_PD='1'");
+            Assert.Equal("左外灯远光光强不合格、", report.BindReportResource_YQ(Report("ZJReport_YQ")).Tables["dtOthers"].Rows[0]["FailItems"]);
 
             // A diesel car whose free-acceleration (X6) test is found through its dispatch record.
             Insert("VEHICLE_DISPATCH", new { ID = 2, VEHICLEID = "02B12345", JCLSH = "P20260301008", JYXM = "X6,", JCZT_STATUS = 4, GXRQ = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
