@@ -10,17 +10,17 @@ namespace WelriRex
           /// <summary>
           /// 获取PDF和图表的表格
           /// </summary>
-          public List<DataTable> GetDataTableReport_YQ(DataSet ds,out Dictionary<string,Tuple<string,string,string,string,string,string>> dicYQInfo_18C82,out Dictionary<string, Tuple<string, string, string, string, string, string, string>> dicYQInfo_18C62)
+          public List<DataTable> GetDataTableReport_YQ(DataSet ds,out Dictionary<string,Tuple<string,string,string,string,string,string>> dicYQBrakeInfo,out Dictionary<string, Tuple<string, string, string, string, string, string, string>> dicYQItemInfo)
           {
               // Returns two tables, the inspection row then the item-list row, in that order.
-              // dicYQInfo_18C82 collects the raw brake-force entries; dicYQInfo_18C62 collects
+              // dicYQBrakeInfo collects the raw brake-force entries; dicYQItemInfo collects
               // every rate, lamp, speed, slip, road, size and mass entry. Both are created fresh
               // on each call, so each key can be added only once per call. dicYQFailItems is not
               // reset here: each item adds its key when the verdict equals FailC and removes it
               // otherwise, so the failed items always follow the latest call.
               List<DataTable> allTable = new List<DataTable>();
-              dicYQInfo_18C82 = new Dictionary<string, Tuple<string, string, string, string, string, string>>();
-              dicYQInfo_18C62 = new Dictionary<string, Tuple<string, string, string, string, string, string, string>>();
+              dicYQBrakeInfo = new Dictionary<string, Tuple<string, string, string, string, string, string>>();
+              dicYQItemInfo = new Dictionary<string, Tuple<string, string, string, string, string, string, string>>();
               // The tables come from the DataSet the caller passes in and are looked up by the
               // GlobalDataSetName names. Each call appends exactly one new row to each table.
               DataTable dt = ds.Tables[GlobalDataSetName.DtYQ.ToString()];
@@ -93,7 +93,7 @@ namespace WelriRex
                       // value, the limit, the raw verdict code and a test-count field, which only
                       // parking and whole-vehicle braking fill. Trim is called on each value, so a
                       // null value here throws.
-                      dicYQInfo_18C82.Add(ModelColumnName.YZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("YZZDLV", "一轴制动力", model_brake.YZZDLV.Trim(), model_brake.YZZDLVBZ.Trim(), model_brake.YZZDLV_PD.Trim(), ""));
+                      dicYQBrakeInfo.Add(ModelColumnName.YZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("YZZDLV", "一轴制动力", model_brake.YZZDLV.Trim(), model_brake.YZZDLVBZ.Trim(), model_brake.YZZDLV_PD.Trim(), ""));
                   }
                   //一轴不平衡率
                   if (!string.IsNullOrEmpty(model_brake.YZBPHLV_PD) && Convert.ToInt32(model_brake.YZBPHLV_PD) > 0)
@@ -101,7 +101,7 @@ namespace WelriRex
                       dr_brake[ModelColumnName.YZBPHLV.ToString()] = model_brake.YZBPHLV.Trim();
                       dr_brake[ModelColumnName.YZBPHLVBZ.ToString()] = model_brake.YZBPHLVBZ.Trim();
                       dr_brake[ModelColumnName.YZBPHLV_PD.ToString()] = GetPDResult(model_brake.YZBPHLV_PD.Trim());
-                      dicYQInfo_18C82.Add(ModelColumnName.YZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("YZBPHLV", "一轴不平衡率", model_brake.YZBPHLV.Trim(), model_brake.YZBPHLVBZ.Trim(), model_brake.YZBPHLV_PD.Trim(), ""));
+                      dicYQBrakeInfo.Add(ModelColumnName.YZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("YZBPHLV", "一轴不平衡率", model_brake.YZBPHLV.Trim(), model_brake.YZBPHLVBZ.Trim(), model_brake.YZBPHLV_PD.Trim(), ""));
                   }
                   //一轴加载制动力
                   if (!string.IsNullOrEmpty(model_brake.YZJZZDLV_PD) && Convert.ToInt32(model_brake.YZJZZDLV_PD) > 0)
@@ -110,7 +110,7 @@ namespace WelriRex
                       dr_brake[ModelColumnName.YZJZZDLV.ToString()] = model_brake.YZJZZDLV.Trim();
                       dr_brake[ModelColumnName.YZJZZDLVBZ.ToString()] = model_brake.YZJZZDLVBZ.Trim();
                       dr_brake[ModelColumnName.YZJZZDLV_PD.ToString()] = GetPDResult(model_brake.YZJZZDLV_PD.Trim());
-                      dicYQInfo_18C82.Add(ModelColumnName.YZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("YZJZZDLV", "一轴加载制动力", model_brake.YZJZZDLV.Trim(), model_brake.YZJZZDLVBZ.Trim(), model_brake.YZJZZDLV_PD.Trim(), ""));
+                      dicYQBrakeInfo.Add(ModelColumnName.YZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("YZJZZDLV", "一轴加载制动力", model_brake.YZJZZDLV.Trim(), model_brake.YZJZZDLVBZ.Trim(), model_brake.YZJZZDLV_PD.Trim(), ""));
                   }
                   //一轴加载不平衡率
                   if (!string.IsNullOrEmpty(model_brake.YZJZBPHLV_PD) && Convert.ToInt32(model_brake.YZJZBPHLV_PD) > 0)
@@ -118,7 +118,7 @@ namespace WelriRex
                       dr_brake[ModelColumnName.YZJZBPHLV.ToString()] = model_brake.YZJZBPHLV.Trim();
                       dr_brake[ModelColumnName.YZJZBPHLVBZ.ToString()] = model_brake.YZBPHLVBZ.Trim();
                       dr_brake[ModelColumnName.YZJZBPHLV_PD.ToString()] = GetPDResult(model_brake.YZJZBPHLV_PD.Trim());
-                      dicYQInfo_18C82.Add(ModelColumnName.YZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("YZJZBPHLV", "一轴加载不平衡率", model_brake.YZJZBPHLV.Trim(), model_brake.YZBPHLVBZ.Trim(), model_brake.YZJZBPHLV_PD.Trim(), ""));
+                      dicYQBrakeInfo.Add(ModelColumnName.YZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("YZJZBPHLV", "一轴加载不平衡率", model_brake.YZJZBPHLV.Trim(), model_brake.YZBPHLVBZ.Trim(), model_brake.YZJZBPHLV_PD.Trim(), ""));
                   }
                   #endregion
 
@@ -130,7 +130,7 @@ namespace WelriRex
                       dr_brake[ModelColumnName.EZZDLV.ToString()] = model_brake.EZZDLV.Trim();
                       dr_brake[ModelColumnName.EZZDLVBZ.ToString()] = model_brake.EZZDLVBZ.Trim();
                       dr_brake[ModelColumnName.EZZDLV_PD.ToString()] = GetPDResult(model_brake.EZZDLV_PD.Trim());
-                      dicYQInfo_18C82.Add(ModelColumnName.EZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("EZZDLV", "二轴制动力", model_brake.EZZDLV.Trim(), model_brake.EZZDLVBZ.Trim(), model_brake.EZZDLV_PD.Trim(), ""));
+                      dicYQBrakeInfo.Add(ModelColumnName.EZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("EZZDLV", "二轴制动力", model_brake.EZZDLV.Trim(), model_brake.EZZDLVBZ.Trim(), model_brake.EZZDLV_PD.Trim(), ""));
                   }
                   //二轴不平衡率
 
@@ -139,7 +139,7 @@ namespace WelriRex
                       dr_brake[ModelColumnName.EZBPHLV.ToString()] = model_brake.EZBPHLV.Trim();
                       dr_brake[ModelColumnName.EZBPHLVBZ.ToString()] = model_brake.EZBPHLVBZ.Trim();
                       dr_brake[ModelColumnName.EZBPHLV_PD.ToString()] = GetPDResult(model_brake.EZBPHLV_PD.Trim());
-                      dicYQInfo_18C82.Add(ModelColumnName.EZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("EZBPHLV", "二轴不平衡率", model_brake.EZBPHLV.Trim(), model_brake.EZBPHLVBZ.Trim(), model_brake.EZBPHLV_PD.Trim(), ""));
+                      dicYQBrakeInfo.Add(ModelColumnName.EZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("EZBPHLV", "二轴不平衡率", model_brake.EZBPHLV.Trim(), model_brake.EZBPHLVBZ.Trim(), model_brake.EZBPHLV_PD.Trim(), ""));
                   }
                   //二轴加载制动力
 
@@ -148,7 +148,7 @@ namespace WelriRex
                       dr_brake[ModelColumnName.EZJZZDLV.ToString()] = model_brake.EZJZZDLV.Trim();
                       dr_brake[ModelColumnName.EZJZZDLVBZ.ToString()] = model_brake.EZJZZDLVBZ.Trim();
                       dr_brake[ModelColumnName.EZJZZDLV_PD.ToString()] = GetPDResult(model_brake.EZJZZDLV_PD.Trim());
-                      dicYQInfo_18C82.Add(ModelColumnName.EZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("EZJZZDLV", "二轴加载制动力", model_brake.EZJZZDLV.Trim(), model_brake.EZJZZDLVBZ.Trim(), model_brake.EZJZZDLV_PD.Trim(), ""));
+                      dicYQBrakeInfo.Add(ModelColumnName.EZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("EZJZZDLV", "二轴加载制动力", model_brake.EZJZZDLV.Trim(), model_brake.EZJZZDLVBZ.Trim(), model_brake.EZJZZDLV_PD.Trim(), ""));
                   }
                   //二轴加载不平衡率
 
@@ -157,7 +157,7 @@ namespace WelriRex
                       dr_brake[ModelColumnName.EZJZBPHLV.ToString()] = model_brake.EZJZBPHLV.Trim();
                       dr_brake[ModelColumnName.EZJZBPHLVBZ.ToString()] = model_brake.EZBPHLVBZ.Trim();
                       dr_brake[ModelColumnName.EZJZBPHLV_PD.ToString()] = GetPDResult(model_brake.EZJZBPHLV_PD.Trim());
-                      dicYQInfo_18C82.Add(ModelColumnName.EZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("EZJZBPHLV", "二轴加载不平衡率", model_brake.EZJZBPHLV.Trim(), model_brake.EZBPHLVBZ.Trim(), model_brake.EZJZBPHLV_PD.Trim(), ""));
+                      dicYQBrakeInfo.Add(ModelColumnName.EZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("EZJZBPHLV", "二轴加载不平衡率", model_brake.EZJZBPHLV.Trim(), model_brake.EZBPHLVBZ.Trim(), model_brake.EZJZBPHLV_PD.Trim(), ""));
                   }
                   #endregion
 
@@ -175,7 +175,7 @@ namespace WelriRex
                           dr_brake[ModelColumnName.SZZDLV.ToString()] = model_brake.SZZDLV.Trim();
                           dr_brake[ModelColumnName.SZZDLVBZ.ToString()] = model_brake.SZZDLVBZ.Trim();
                           dr_brake[ModelColumnName.SZZDLV_PD.ToString()] = GetPDResult(model_brake.SZZDLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.SZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("SZZDLV", "三轴制动力", model_brake.SZZDLV.Trim(), model_brake.SZZDLVBZ.Trim(), model_brake.SZZDLV_PD.Trim(), ""));
+                          dicYQBrakeInfo.Add(ModelColumnName.SZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("SZZDLV", "三轴制动力", model_brake.SZZDLV.Trim(), model_brake.SZZDLVBZ.Trim(), model_brake.SZZDLV_PD.Trim(), ""));
                       }
                       //三轴不平衡率
 
@@ -184,7 +184,7 @@ namespace WelriRex
                           dr_brake[ModelColumnName.SZBPHLV.ToString()] = model_brake.SZBPHLV.Trim();
                           dr_brake[ModelColumnName.SZBPHLVBZ.ToString()] = model_brake.SZBPHLVBZ.Trim();
                           dr_brake[ModelColumnName.SZBPHLV_PD.ToString()] = GetPDResult(model_brake.SZBPHLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.SZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SZBPHLV", "三轴不平衡率", model_brake.SZBPHLV.Trim(), model_brake.SZBPHLVBZ.Trim(), model_brake.SZBPHLV_PD.Trim(), ""));
+                          dicYQBrakeInfo.Add(ModelColumnName.SZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SZBPHLV", "三轴不平衡率", model_brake.SZBPHLV.Trim(), model_brake.SZBPHLVBZ.Trim(), model_brake.SZBPHLV_PD.Trim(), ""));
                       }
                       //三轴加载制动力
 
@@ -193,7 +193,7 @@ namespace WelriRex
                           dr_brake[ModelColumnName.SZJZZDLV.ToString()] = model_brake.SZJZZDLV.Trim();
                           dr_brake[ModelColumnName.SZJZZDLVBZ.ToString()] = model_brake.SZJZZDLVBZ.Trim();
                           dr_brake[ModelColumnName.SZJZZDLV_PD.ToString()] = GetPDResult(model_brake.SZJZZDLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.SZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("SZJZZDLV", "三轴加载制动力", model_brake.SZJZZDLV.Trim(), model_brake.SZJZZDLVBZ.Trim(), model_brake.SZJZZDLV_PD.Trim(), ""));
+                          dicYQBrakeInfo.Add(ModelColumnName.SZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("SZJZZDLV", "三轴加载制动力", model_brake.SZJZZDLV.Trim(), model_brake.SZJZZDLVBZ.Trim(), model_brake.SZJZZDLV_PD.Trim(), ""));
                       }
                       //三轴加载不平衡率
 
@@ -202,7 +202,7 @@ namespace WelriRex
                           dr_brake[ModelColumnName.SZJZBPHLV.ToString()] = model_brake.SZJZBPHLV.Trim();
                           dr_brake[ModelColumnName.SZJZBPHLVBZ.ToString()] = model_brake.SZBPHLVBZ.Trim();
                           dr_brake[ModelColumnName.SZJZBPHLV_PD.ToString()] = GetPDResult(model_brake.SZJZBPHLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.SZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SZJZBPHLV", "三轴加载不平衡率", model_brake.SZJZBPHLV.Trim(), model_brake.SZBPHLVBZ.Trim(), model_brake.SZJZBPHLV_PD.Trim(), ""));
+                          dicYQBrakeInfo.Add(ModelColumnName.SZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SZJZBPHLV", "三轴加载不平衡率", model_brake.SZJZBPHLV.Trim(), model_brake.SZBPHLVBZ.Trim(), model_brake.SZJZBPHLV_PD.Trim(), ""));
                       }
                   }
                   #endregion
@@ -216,7 +216,7 @@ namespace WelriRex
                           dr_brake[ModelColumnName.SIZZDLV.ToString()] = model_brake.SIZZDLV.Trim();
                           dr_brake[ModelColumnName.SIZZDLVBZ.ToString()] = model_brake.SIZZDLVBZ.Trim();
                           dr_brake[ModelColumnName.SIZZDLV_PD.ToString()] = GetPDResult(model_brake.SIZZDLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.SIZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("SIZZDLV", "四轴制动力", model_brake.SIZZDLV.Trim(), model_brake.SIZZDLVBZ.Trim(), model_brake.SIZZDLV_PD.Trim(), ""));
+                          dicYQBrakeInfo.Add(ModelColumnName.SIZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("SIZZDLV", "四轴制动力", model_brake.SIZZDLV.Trim(), model_brake.SIZZDLVBZ.Trim(), model_brake.SIZZDLV_PD.Trim(), ""));
                       }
                       //四轴不平衡率
 
@@ -225,7 +225,7 @@ namespace WelriRex
                           dr_brake[ModelColumnName.SIZBPHLV.ToString()] = model_brake.SIZBPHLV.Trim();
                           dr_brake[ModelColumnName.SIZBPHLVBZ.ToString()] = model_brake.SIZBPHLVBZ.Trim();
                           dr_brake[ModelColumnName.SIZBPHLV_PD.ToString()] = GetPDResult(model_brake.SIZBPHLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.SIZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SIZBPHLV", "四轴不平衡率", model_brake.SIZBPHLV.Trim(), model_brake.SIZBPHLVBZ.Trim(), model_brake.SIZBPHLV_PD.Trim(), ""));
+                          dicYQBrakeInfo.Add(ModelColumnName.SIZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("SIZBPHLV", "四轴不平衡率", model_brake.SIZBPHLV.Trim(), model_brake.SIZBPHLVBZ.Trim(), model_brake.SIZBPHLV_PD.Trim(), ""));
                       }
                   }
                   #endregion
@@ -239,7 +239,7 @@ namespace WelriRex
                           dr_brake[ModelColumnName.WZZDLV.ToString()] = model_brake.WZZDLV.Trim();
                           dr_brake[ModelColumnName.WZZDLVBZ.ToString()] = model_brake.WZZDLVBZ.Trim();
                           dr_brake[ModelColumnName.WZZDLV_PD.ToString()] = GetPDResult(model_brake.WZZDLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.WZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("WZZDLV", "五轴制动力", model_brake.WZZDLV.Trim(), model_brake.WZZDLVBZ.Trim(), model_brake.WZZDLV_PD.Trim(), ""));
+                          dicYQBrakeInfo.Add(ModelColumnName.WZZDLV.ToString(), new Tuple<string, string, string, string, string, string>("WZZDLV", "五轴制动力", model_brake.WZZDLV.Trim(), model_brake.WZZDLVBZ.Trim(), model_brake.WZZDLV_PD.Trim(), ""));
                       }
                       //五轴不平衡率
 
@@ -248,7 +248,7 @@ namespace WelriRex
                           dr_brake[ModelColumnName.WZBPHLV.ToString()] = model_brake.WZBPHLV.Trim();
                           dr_brake[ModelColumnName.WZBPHLVBZ.ToString()] = model_brake.WZBPHLVBZ.Trim();
                           dr_brake[ModelColumnName.WZBPHLV_PD.ToString()] = GetPDResult(model_brake.WZBPHLV_PD.Trim());
-                          dicYQInfo_18C82.Add(ModelColumnName.WZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("WZBPHLV", "五轴不平衡率", model_brake.WZBPHLV.Trim(), model_brake.WZBPHLVBZ.Trim(), model_brake.WZBPHLV_PD.Trim(), ""));
+                          dicYQBrakeInfo.Add(ModelColumnName.WZBPHLV.ToString(), new Tuple<string, string, string, string, string, string>("WZBPHLV", "五轴不平衡率", model_brake.WZBPHLV.Trim(), model_brake.WZBPHLVBZ.Trim(), model_brake.WZBPHLV_PD.Trim(), ""));
                       }
                   }
                   #endregion
@@ -262,7 +262,7 @@ namespace WelriRex
                       dr_brake[ModelColumnName.SZDLV_PD.ToString()] = GetPDResult(model_brake.SZDLV_PD.Trim());
                       // The last field carries the parking-brake test count, ZDSZDJCCS, into the
                       // report entry.
-                      dicYQInfo_18C82.Add(ModelColumnName.ZCSZDLV.ToString(), new Tuple<string, string, string, string, string, string>("ZCSZDLV", "驻车制动力", model_brake.ZCSZDLV.Trim(), model_brake.SZDLVBZ.Trim(), model_brake.SZDLV_PD.Trim(), model_brake.ZDSZDJCCS.Trim()));
+                      dicYQBrakeInfo.Add(ModelColumnName.ZCSZDLV.ToString(), new Tuple<string, string, string, string, string, string>("ZCSZDLV", "驻车制动力", model_brake.ZCSZDLV.Trim(), model_brake.SZDLVBZ.Trim(), model_brake.SZDLV_PD.Trim(), model_brake.ZDSZDJCCS.Trim()));
                   }
 
                   //整车制动力
@@ -271,7 +271,7 @@ namespace WelriRex
                       dr_brake[ModelColumnName.ZCZDLV.ToString()] = model_brake.ZCZDLV.Trim();
                       dr_brake[ModelColumnName.ZCZDLVBZ.ToString()] = model_brake.ZCZDLVBZ.Trim();
                       dr_brake[ModelColumnName.ZCZDLV_PD.ToString()] = GetPDResult(model_brake.ZCZDLV_PD.Trim());
-                      dicYQInfo_18C82.Add(ModelColumnName.ZCZDLV.ToString(), new Tuple<string, string, string, string, string, string>("ZCZDLV", "整车制动力", model_brake.ZCZDLV.Trim(), model_brake.ZCZDLVBZ.Trim(), model_brake.ZCZDLV_PD.Trim(), model_brake.ZDZCJCCS.Trim()));
+                      dicYQBrakeInfo.Add(ModelColumnName.ZCZDLV.ToString(), new Tuple<string, string, string, string, string, string>("ZCZDLV", "整车制动力", model_brake.ZCZDLV.Trim(), model_brake.ZCZDLVBZ.Trim(), model_brake.ZCZDLV_PD.Trim(), model_brake.ZDZCJCCS.Trim()));
                   }
                   #endregion
                   #region 空载
@@ -305,11 +305,11 @@ namespace WelriRex
                           // prefixed limit, the raw verdict code, the converted verdict and an
                           // extra note. Each of the two halves gets its own entry, and only when
                           // that half has a real value.
-                          dicYQInfo_18C62.Add(ModelColumnName.YZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("YZZDLV", "一轴空载制动率", dr_brake[ModelColumnName.YZZDLV.ToString()].ToString(), strYZZDLVBZ, model_brake.YZZDLV_PD, dr_brake[ModelColumnName.YZZDLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.YZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("YZZDLV", "一轴空载制动率", dr_brake[ModelColumnName.YZZDLV.ToString()].ToString(), strYZZDLVBZ, model_brake.YZZDLV_PD, dr_brake[ModelColumnName.YZZDLV_PD.ToString()].ToString(), ""));
                       }
                       if ((!string.IsNullOrEmpty(model_brake.YZBPHLV) && model_brake.YZBPHLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.YZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("YZBPHLV", "一轴空载不平衡率", dr_brake[ModelColumnName.YZBPHLV.ToString()].ToString(), strYZBPHLVBZ, model_brake.YZBPHLV_PD, dr_brake[ModelColumnName.YZBPHLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.YZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("YZBPHLV", "一轴空载不平衡率", dr_brake[ModelColumnName.YZBPHLV.ToString()].ToString(), strYZBPHLVBZ, model_brake.YZBPHLV_PD, dr_brake[ModelColumnName.YZBPHLV_PD.ToString()].ToString(), ""));
                       }
                       //一轴制动力失败项
                       if (dr_brake[ModelColumnName.YZZDLV_PD.ToString()].ToString() == this.FailC)
@@ -360,11 +360,11 @@ namespace WelriRex
 
                       if ((!string.IsNullOrEmpty(model_brake.YZJZZDLV) && model_brake.YZJZZDLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.YZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("YZJZZDLV", "一轴加载制动率", dr_brake[ModelColumnName.YZJZZDLV.ToString()].ToString(), strYZZDLVBZ, model_brake.YZJZZDLV_PD, dr_brake[ModelColumnName.YZJZZDLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.YZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("YZJZZDLV", "一轴加载制动率", dr_brake[ModelColumnName.YZJZZDLV.ToString()].ToString(), strYZZDLVBZ, model_brake.YZJZZDLV_PD, dr_brake[ModelColumnName.YZJZZDLV_PD.ToString()].ToString(), ""));
                       }
                       if ((!string.IsNullOrEmpty(model_brake.YZJZBPHLV) && model_brake.YZJZBPHLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.YZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("YZJZBPHLV", "一轴加载不平衡率", dr_brake[ModelColumnName.YZJZBPHLV.ToString()].ToString(), strYZBPHLVBZ, model_brake.YZJZBPHLV_PD, dr_brake[ModelColumnName.YZJZBPHLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.YZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("YZJZBPHLV", "一轴加载不平衡率", dr_brake[ModelColumnName.YZJZBPHLV.ToString()].ToString(), strYZBPHLVBZ, model_brake.YZJZBPHLV_PD, dr_brake[ModelColumnName.YZJZBPHLV_PD.ToString()].ToString(), ""));
                       }
                       //一轴制动力失败项
                       if (dr_brake[ModelColumnName.YZJZZDLV_PD.ToString()].ToString() == this.FailC)
@@ -405,11 +405,11 @@ namespace WelriRex
 
                       if ((!string.IsNullOrEmpty(model_brake.EZZDLV) && model_brake.EZZDLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.EZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("EZZDLV", "二轴空载制动率", dr_brake[ModelColumnName.EZZDLV.ToString()].ToString(), strEZZDLVBZ, model_brake.EZZDLV_PD, dr_brake[ModelColumnName.EZZDLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.EZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("EZZDLV", "二轴空载制动率", dr_brake[ModelColumnName.EZZDLV.ToString()].ToString(), strEZZDLVBZ, model_brake.EZZDLV_PD, dr_brake[ModelColumnName.EZZDLV_PD.ToString()].ToString(), ""));
                       }
                       if ((!string.IsNullOrEmpty(model_brake.EZBPHLV) && model_brake.EZBPHLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.EZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("EZBPHLV", "二轴空载不平衡率", dr_brake[ModelColumnName.EZBPHLV.ToString()].ToString(), strEZBPHLVBZ, model_brake.EZBPHLV_PD, dr_brake[ModelColumnName.EZBPHLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.EZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("EZBPHLV", "二轴空载不平衡率", dr_brake[ModelColumnName.EZBPHLV.ToString()].ToString(), strEZBPHLVBZ, model_brake.EZBPHLV_PD, dr_brake[ModelColumnName.EZBPHLV_PD.ToString()].ToString(), ""));
                       }
                       //二轴制动力失败项
                       if (dr_brake[ModelColumnName.EZZDLV_PD.ToString()].ToString() == this.FailC)
@@ -450,11 +450,11 @@ namespace WelriRex
 
                       if ((!string.IsNullOrEmpty(model_brake.EZJZZDLV) && model_brake.EZJZZDLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.EZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("EZJZZDLV", "二轴加载制动率", dr_brake[ModelColumnName.EZJZZDLV.ToString()].ToString(), strEZZDLVBZ, model_brake.EZJZZDLV_PD, dr_brake[ModelColumnName.EZJZZDLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.EZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("EZJZZDLV", "二轴加载制动率", dr_brake[ModelColumnName.EZJZZDLV.ToString()].ToString(), strEZZDLVBZ, model_brake.EZJZZDLV_PD, dr_brake[ModelColumnName.EZJZZDLV_PD.ToString()].ToString(), ""));
                       }
                       if ((!string.IsNullOrEmpty(model_brake.EZJZBPHLV) && model_brake.EZJZBPHLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.EZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("EZJZBPHLV", "二轴加载不平衡率", dr_brake[ModelColumnName.EZJZBPHLV.ToString()].ToString(), strEZBPHLVBZ, model_brake.EZJZBPHLV_PD, dr_brake[ModelColumnName.EZJZBPHLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.EZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("EZJZBPHLV", "二轴加载不平衡率", dr_brake[ModelColumnName.EZJZBPHLV.ToString()].ToString(), strEZBPHLVBZ, model_brake.EZJZBPHLV_PD, dr_brake[ModelColumnName.EZJZBPHLV_PD.ToString()].ToString(), ""));
                       }
                       //二轴制动力失败项
                       if (dr_brake[ModelColumnName.EZJZZDLV_PD.ToString()].ToString() == this.FailC)
@@ -499,11 +499,11 @@ namespace WelriRex
 
                       if ((!string.IsNullOrEmpty(model_brake.SZZDLV) && model_brake.SZZDLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.SZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SZZDLV", "三轴空载制动率", dr_brake[ModelColumnName.SZZDLV.ToString()].ToString(), strSZZDLVBZ, model_brake.SZZDLV_PD, dr_brake[ModelColumnName.SZZDLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.SZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SZZDLV", "三轴空载制动率", dr_brake[ModelColumnName.SZZDLV.ToString()].ToString(), strSZZDLVBZ, model_brake.SZZDLV_PD, dr_brake[ModelColumnName.SZZDLV_PD.ToString()].ToString(), ""));
                       }
                       if ((!string.IsNullOrEmpty(model_brake.SZBPHLV) && model_brake.SZBPHLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.SZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SZBPHLV", "三轴空载不平衡率", dr_brake[ModelColumnName.SZBPHLV.ToString()].ToString(), strSZBPHLVBZ, model_brake.SZBPHLV_PD, dr_brake[ModelColumnName.SZBPHLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.SZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SZBPHLV", "三轴空载不平衡率", dr_brake[ModelColumnName.SZBPHLV.ToString()].ToString(), strSZBPHLVBZ, model_brake.SZBPHLV_PD, dr_brake[ModelColumnName.SZBPHLV_PD.ToString()].ToString(), ""));
                       }
                       //三轴制动力失败项
                       if (dr_brake[ModelColumnName.SZZDLV_PD.ToString()].ToString() == this.FailC)
@@ -541,11 +541,11 @@ namespace WelriRex
 
                       if ((!string.IsNullOrEmpty(model_brake.SZJZZDLV) && model_brake.SZJZZDLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.SZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SZJZZDLV", "三轴加载制动率", dr_brake[ModelColumnName.SZJZZDLV.ToString()].ToString(), strSZZDLVBZ, model_brake.SZJZZDLV_PD, dr_brake[ModelColumnName.SZJZZDLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.SZJZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SZJZZDLV", "三轴加载制动率", dr_brake[ModelColumnName.SZJZZDLV.ToString()].ToString(), strSZZDLVBZ, model_brake.SZJZZDLV_PD, dr_brake[ModelColumnName.SZJZZDLV_PD.ToString()].ToString(), ""));
                       }
                       if ((!string.IsNullOrEmpty(model_brake.SZJZBPHLV) && model_brake.SZJZBPHLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.SZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SZJZBPHLV", "三轴加载不平衡率", dr_brake[ModelColumnName.SZJZBPHLV.ToString()].ToString(), strSZBPHLVBZ, model_brake.SZJZBPHLV_PD, dr_brake[ModelColumnName.SZJZBPHLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.SZJZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SZJZBPHLV", "三轴加载不平衡率", dr_brake[ModelColumnName.SZJZBPHLV.ToString()].ToString(), strSZBPHLVBZ, model_brake.SZJZBPHLV_PD, dr_brake[ModelColumnName.SZJZBPHLV_PD.ToString()].ToString(), ""));
                       }
                       //三轴制动力失败项
                       if (dr_brake[ModelColumnName.SZJZZDLV_PD.ToString()].ToString() == this.FailC)
@@ -585,11 +585,11 @@ namespace WelriRex
 
                       if ((!string.IsNullOrEmpty(model_brake.SIZZDLV) && model_brake.SIZZDLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.SIZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SIZZDLV", "四轴空载制动率", dr_brake[ModelColumnName.SIZZDLV.ToString()].ToString(), strSIZZDLVBZ, model_brake.SIZZDLV_PD, dr_brake[ModelColumnName.SIZZDLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.SIZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SIZZDLV", "四轴空载制动率", dr_brake[ModelColumnName.SIZZDLV.ToString()].ToString(), strSIZZDLVBZ, model_brake.SIZZDLV_PD, dr_brake[ModelColumnName.SIZZDLV_PD.ToString()].ToString(), ""));
                       }
                       if ((!string.IsNullOrEmpty(model_brake.SIZBPHLV) && model_brake.SIZBPHLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.SIZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SIZBPHLV", "四轴空载不平衡率", dr_brake[ModelColumnName.SIZBPHLV.ToString()].ToString(), strSIZBPHLVBZ, model_brake.SIZBPHLV_PD, dr_brake[ModelColumnName.SIZBPHLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.SIZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("SIZBPHLV", "四轴空载不平衡率", dr_brake[ModelColumnName.SIZBPHLV.ToString()].ToString(), strSIZBPHLVBZ, model_brake.SIZBPHLV_PD, dr_brake[ModelColumnName.SIZBPHLV_PD.ToString()].ToString(), ""));
                       }
                       //四轴制动力失败项
                       if (dr_brake[ModelColumnName.SIZZDLV_PD.ToString()].ToString() == this.FailC)
@@ -629,11 +629,11 @@ namespace WelriRex
 
                       if ((!string.IsNullOrEmpty(model_brake.WZZDLV) && model_brake.WZZDLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.WZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("WZZDLV", "五轴空载制动率", dr_brake[ModelColumnName.WZZDLV.ToString()].ToString(), strWZZDLVBZ, model_brake.WZZDLV_PD, dr_brake[ModelColumnName.WZZDLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.WZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("WZZDLV", "五轴空载制动率", dr_brake[ModelColumnName.WZZDLV.ToString()].ToString(), strWZZDLVBZ, model_brake.WZZDLV_PD, dr_brake[ModelColumnName.WZZDLV_PD.ToString()].ToString(), ""));
                       }
                       if ((!string.IsNullOrEmpty(model_brake.WZBPHLV) && model_brake.WZBPHLV != global.NullValue))
                       {
-                          dicYQInfo_18C62.Add(ModelColumnName.WZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("WZBPHLV", "五轴空载不平衡率", dr_brake[ModelColumnName.WZBPHLV.ToString()].ToString(), strWZBPHLVBZ, model_brake.WZBPHLV_PD, dr_brake[ModelColumnName.WZBPHLV_PD.ToString()].ToString(), ""));
+                          dicYQItemInfo.Add(ModelColumnName.WZBPHLV.ToString(), new Tuple<string, string, string, string, string, string, string>("WZBPHLV", "五轴空载不平衡率", dr_brake[ModelColumnName.WZBPHLV.ToString()].ToString(), strWZBPHLVBZ, model_brake.WZBPHLV_PD, dr_brake[ModelColumnName.WZBPHLV_PD.ToString()].ToString(), ""));
                       }
                       //五轴制动力失败项
                       if (dr_brake[ModelColumnName.WZZDLV_PD.ToString()].ToString() == this.FailC)
@@ -671,7 +671,7 @@ namespace WelriRex
 
                           if ((!string.IsNullOrEmpty(model_brake.ZCSZDLV) && model_brake.ZCSZDLV != global.NullValue))
                           {
-                              dicYQInfo_18C62.Add(ModelColumnName.ZCSZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("ZCSZDLV", "驻车制动率", dr_brake[ModelColumnName.ZCSZDLV.ToString()].ToString(), strSZZDLVBZ, model_brake.SZDLV_PD, dr_brake[ModelColumnName.SZDLV_PD.ToString()].ToString(), ""));
+                              dicYQItemInfo.Add(ModelColumnName.ZCSZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("ZCSZDLV", "驻车制动率", dr_brake[ModelColumnName.ZCSZDLV.ToString()].ToString(), strSZZDLVBZ, model_brake.SZDLV_PD, dr_brake[ModelColumnName.SZDLV_PD.ToString()].ToString(), ""));
                           }
                       
                       //驻车制动力失败项
@@ -700,7 +700,7 @@ namespace WelriRex
 
                           if ((!string.IsNullOrEmpty(model_brake.ZCZDLV) && model_brake.ZCZDLV != global.NullValue))
                           {
-                              dicYQInfo_18C62.Add(ModelColumnName.ZCZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("ZCZDLV", "整车制动率", dr_brake[ModelColumnName.ZCZDLV.ToString()].ToString(), strSZZDLVBZ, model_brake.ZCZDLV_PD, dr_brake[ModelColumnName.ZCZDLV_PD.ToString()].ToString(), ""));
+                              dicYQItemInfo.Add(ModelColumnName.ZCZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("ZCZDLV", "整车制动率", dr_brake[ModelColumnName.ZCZDLV.ToString()].ToString(), strSZZDLVBZ, model_brake.ZCZDLV_PD, dr_brake[ModelColumnName.ZCZDLV_PD.ToString()].ToString(), ""));
                           }
                        
                           //整车制动力失败项
@@ -733,7 +733,7 @@ namespace WelriRex
 
                               if ((!string.IsNullOrEmpty(model_brake.QCLCZCZDLV) && model_brake.QCLCZCZDLV != global.NullValue))
                               {
-                                  dicYQInfo_18C62.Add(ModelColumnName.QCLCZCZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("QCLCZCZDLV", "汽车列车空载制动率", dr_brake[ModelColumnName.QCLCZCZDLV.ToString()].ToString(), strSZZDLVBZ, model_brake.QCLCZC_PD, dr_brake[ModelColumnName.QCLCZC_PD.ToString()].ToString(), ""));
+                                  dicYQItemInfo.Add(ModelColumnName.QCLCZCZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("QCLCZCZDLV", "汽车列车空载制动率", dr_brake[ModelColumnName.QCLCZCZDLV.ToString()].ToString(), strSZZDLVBZ, model_brake.QCLCZC_PD, dr_brake[ModelColumnName.QCLCZC_PD.ToString()].ToString(), ""));
                               }
                           
                               //汽车列车失败项
@@ -797,11 +797,11 @@ namespace WelriRex
                           // verdict code are real. Only the outer-lamp fields are trimmed.
                           if ((lamp_model.ZWDYGGQ != global.NullValue && lamp_model.ZWDYGGQ_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.ZWDYGGQ_PD)))
                           {
-                              dicYQInfo_18C62.Add("ZWDYGGQ", new Tuple<string, string, string, string, string, string, string>("ZWDYGGQ", "前照灯左外灯远光发光强度(cd)", lamp_model.ZWDYGGQ.Trim(), t, lamp_model.ZWDYGGQ_PD.Trim(), v, ""));
+                              dicYQItemInfo.Add("ZWDYGGQ", new Tuple<string, string, string, string, string, string, string>("ZWDYGGQ", "前照灯左外灯远光发光强度(cd)", lamp_model.ZWDYGGQ.Trim(), t, lamp_model.ZWDYGGQ_PD.Trim(), v, ""));
                           }
                           if ((lamp_model.ZNDYGGQ != global.NullValue && lamp_model.ZNDYGGQ_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.ZNDYGGQ_PD)))
                           {
-                              dicYQInfo_18C62.Add("ZNDYGGQ", new Tuple<string, string, string, string, string, string, string>("ZNDYGGQ", "前照灯左内灯远光发光强度(cd)", lamp_model.ZNDYGGQ, t, lamp_model.ZNDYGGQ_PD, v1, ""));
+                              dicYQItemInfo.Add("ZNDYGGQ", new Tuple<string, string, string, string, string, string, string>("ZNDYGGQ", "前照灯左内灯远光发光强度(cd)", lamp_model.ZNDYGGQ, t, lamp_model.ZNDYGGQ_PD, v1, ""));
                           }
 
                           if (v == this.FailC)
@@ -841,11 +841,11 @@ namespace WelriRex
 
                           if ((lamp_model.YWDYGGQ != global.NullValue && lamp_model.YWDYGGQ_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.YWDYGGQ_PD)))
                           {
-                              dicYQInfo_18C62.Add("YWDYGGQ", new Tuple<string, string, string, string, string, string, string>("YWDYGGQ", "前照灯右外灯远光发光强度(cd)", lamp_model.YWDYGGQ.Trim(), t, lamp_model.YWDYGGQ_PD.Trim(), v, ""));
+                              dicYQItemInfo.Add("YWDYGGQ", new Tuple<string, string, string, string, string, string, string>("YWDYGGQ", "前照灯右外灯远光发光强度(cd)", lamp_model.YWDYGGQ.Trim(), t, lamp_model.YWDYGGQ_PD.Trim(), v, ""));
                           }
                           if ((lamp_model.YNDYGGQ != global.NullValue && lamp_model.YNDYGGQ_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.YNDYGGQ_PD)))
                           {
-                              dicYQInfo_18C62.Add("YNDYGGQ", new Tuple<string, string, string, string, string, string, string>("YNDYGGQ", "前照灯右内灯远光发光强度(cd)", lamp_model.YNDYGGQ, t, lamp_model.YNDYGGQ_PD, v1, ""));
+                              dicYQItemInfo.Add("YNDYGGQ", new Tuple<string, string, string, string, string, string, string>("YNDYGGQ", "前照灯右内灯远光发光强度(cd)", lamp_model.YNDYGGQ, t, lamp_model.YNDYGGQ_PD, v1, ""));
                           }
 
                           if (v == this.FailC)
@@ -914,11 +914,11 @@ namespace WelriRex
                           // path built the table row.
                           if ((lamp_model.ZWDYGCZPYL != global.NullValue && lamp_model.ZWDYGCZPY_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.ZWDYGCZPY_PD)))
                           {
-                              dicYQInfo_18C62.Add("ZWDYGCZPY", new Tuple<string, string, string, string, string, string, string>("ZWDYGCZPY", "前照灯左外灯远光垂直偏移(mm/10m)", lamp_model.ZWDYGCZPYL.Trim(), t, lamp_model.ZWDYGCZPY_PD.Trim(), v, v3));
+                              dicYQItemInfo.Add("ZWDYGCZPY", new Tuple<string, string, string, string, string, string, string>("ZWDYGCZPY", "前照灯左外灯远光垂直偏移(mm/10m)", lamp_model.ZWDYGCZPYL.Trim(), t, lamp_model.ZWDYGCZPY_PD.Trim(), v, v3));
                           }
                           if ((lamp_model.ZWDJGCZPYL != global.NullValue && lamp_model.ZWDJGCZPY_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.ZWDJGCZPY_PD)))
                           {
-                              dicYQInfo_18C62.Add("ZWDJGCZPY", new Tuple<string, string, string, string, string, string, string>("ZWDJGCZPY", "前照灯左外灯近光垂直偏移(mm/10m)", lamp_model.ZWDJGCZPYL, t1, lamp_model.ZWDJGCZPY_PD, v1, v4));
+                              dicYQItemInfo.Add("ZWDJGCZPY", new Tuple<string, string, string, string, string, string, string>("ZWDJGCZPY", "前照灯左外灯近光垂直偏移(mm/10m)", lamp_model.ZWDJGCZPYL, t1, lamp_model.ZWDJGCZPY_PD, v1, v4));
                           }
 
                           if (v == this.FailC)
@@ -974,11 +974,11 @@ namespace WelriRex
 
                           if ((lamp_model.ZNDYGCZPYL != global.NullValue && lamp_model.ZNDYGCZPY_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.ZNDYGCZPY_PD)))
                           {
-                              dicYQInfo_18C62.Add("ZNDYGCZPY", new Tuple<string, string, string, string, string, string, string>("ZNDYGCZPY", "前照灯左内灯远光垂直偏移(mm/10m)", lamp_model.ZNDYGCZPYL.Trim(), t, lamp_model.ZNDYGCZPY_PD.Trim(), v, v3));
+                              dicYQItemInfo.Add("ZNDYGCZPY", new Tuple<string, string, string, string, string, string, string>("ZNDYGCZPY", "前照灯左内灯远光垂直偏移(mm/10m)", lamp_model.ZNDYGCZPYL.Trim(), t, lamp_model.ZNDYGCZPY_PD.Trim(), v, v3));
                           }
                           if ((lamp_model.ZNDJGCZPYL != global.NullValue && lamp_model.ZNDJGCZPY_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.ZNDJGCZPY_PD)))
                           {
-                              dicYQInfo_18C62.Add("ZNDJGCZPY", new Tuple<string, string, string, string, string, string, string>("ZNDJGCZPY", "前照灯左内灯近光垂直偏移(mm/10m)", lamp_model.ZNDJGCZPYL, t1, lamp_model.ZNDJGCZPY_PD, v1, v4));
+                              dicYQItemInfo.Add("ZNDJGCZPY", new Tuple<string, string, string, string, string, string, string>("ZNDJGCZPY", "前照灯左内灯近光垂直偏移(mm/10m)", lamp_model.ZNDJGCZPYL, t1, lamp_model.ZNDJGCZPY_PD, v1, v4));
                           }
 
                           if (v == this.FailC)
@@ -1036,11 +1036,11 @@ namespace WelriRex
                           // the stored value is the L column.
                           if ((lamp_model.YWDYGCZPY != global.NullValue && lamp_model.YWDYGCZPY_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.YWDYGCZPY_PD)))
                           {
-                              dicYQInfo_18C62.Add("YWDYGCZPY", new Tuple<string, string, string, string, string, string, string>("YWDYGCZPY", "前照灯右外灯远光垂直偏移(mm/10m)", lamp_model.YWDYGCZPYL.Trim(), t, lamp_model.YWDYGCZPY_PD.Trim(), v, v3));
+                              dicYQItemInfo.Add("YWDYGCZPY", new Tuple<string, string, string, string, string, string, string>("YWDYGCZPY", "前照灯右外灯远光垂直偏移(mm/10m)", lamp_model.YWDYGCZPYL.Trim(), t, lamp_model.YWDYGCZPY_PD.Trim(), v, v3));
                           }
                           if ((lamp_model.YWDJGCZPY != global.NullValue && lamp_model.YWDJGCZPY_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.YWDJGCZPY_PD)))
                           {
-                              dicYQInfo_18C62.Add("YWDJGCZPY", new Tuple<string, string, string, string, string, string, string>("YWDJGCZPY", "前照灯右外灯近光垂直偏移(mm/10m)", lamp_model.YWDJGCZPYL, t1, lamp_model.YWDJGCZPY_PD, v1, v4));
+                              dicYQItemInfo.Add("YWDJGCZPY", new Tuple<string, string, string, string, string, string, string>("YWDJGCZPY", "前照灯右外灯近光垂直偏移(mm/10m)", lamp_model.YWDJGCZPYL, t1, lamp_model.YWDJGCZPY_PD, v1, v4));
                           }
 
                           if (v == this.FailC)
@@ -1096,11 +1096,11 @@ namespace WelriRex
 
                           if ((lamp_model.YNDYGCZPY != global.NullValue && lamp_model.YNDYGCZPY_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.YNDYGCZPY_PD)))
                           {
-                              dicYQInfo_18C62.Add("YNDYGCZPY", new Tuple<string, string, string, string, string, string, string>("YNDYGCZPY", "前照灯右内灯远光垂直偏移(mm/10m)", lamp_model.YNDYGCZPYL.Trim(), t, lamp_model.YNDYGCZPY_PD.Trim(), v, v3));
+                              dicYQItemInfo.Add("YNDYGCZPY", new Tuple<string, string, string, string, string, string, string>("YNDYGCZPY", "前照灯右内灯远光垂直偏移(mm/10m)", lamp_model.YNDYGCZPYL.Trim(), t, lamp_model.YNDYGCZPY_PD.Trim(), v, v3));
                           }
                           if ((lamp_model.YNDJGCZPY != global.NullValue && lamp_model.YNDJGCZPY_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.YNDJGCZPY_PD)))
                           {
-                              dicYQInfo_18C62.Add("YNDJGCZPY", new Tuple<string, string, string, string, string, string, string>("YNDJGCZPY", "前照灯右内灯近光垂直偏移(mm/10m)", lamp_model.YNDJGCZPYL.Trim(), t1, lamp_model.YNDJGCZPY_PD.Trim(), v1, v4));
+                              dicYQItemInfo.Add("YNDJGCZPY", new Tuple<string, string, string, string, string, string, string>("YNDJGCZPY", "前照灯右内灯近光垂直偏移(mm/10m)", lamp_model.YNDJGCZPYL.Trim(), t1, lamp_model.YNDJGCZPY_PD.Trim(), v1, v4));
                           }
 
                           if (v == this.FailC)
@@ -1157,7 +1157,7 @@ namespace WelriRex
 
                       if ((!string.IsNullOrEmpty(speed_model.SD_PD) && Convert.ToInt32(speed_model.SD_PD) > 0))
                       {
-                          dicYQInfo_18C62.Add("SCSD", new Tuple<string, string, string, string, string, string, string>("SCSD", "车速表指示误差(km/h)", speed_model.SCSD.Trim(), t, speed_model.SD_PD.Trim(), v, ""));
+                          dicYQItemInfo.Add("SCSD", new Tuple<string, string, string, string, string, string, string>("SCSD", "车速表指示误差(km/h)", speed_model.SCSD.Trim(), t, speed_model.SD_PD.Trim(), v, ""));
                       }
 
                       if (v == this.FailC)
@@ -1202,7 +1202,7 @@ namespace WelriRex
 
                           if ((!string.IsNullOrEmpty(sideslip_model.QQCH_PD) && Convert.ToInt32(sideslip_model.QQCH_PD) > 0))
                           {
-                              dicYQInfo_18C62.Add("QQCHSCZ", new Tuple<string, string, string, string, string, string, string>("QQCHSCZ", "转向轮横向侧滑量(m/km)", sideslip_model.QQCHSCZ.Trim(), t, sideslip_model.QQCH_PD.Trim(), v, ""));
+                              dicYQItemInfo.Add("QQCHSCZ", new Tuple<string, string, string, string, string, string, string>("QQCHSCZ", "转向轮横向侧滑量(m/km)", sideslip_model.QQCHSCZ.Trim(), t, sideslip_model.QQCH_PD.Trim(), v, ""));
                           }
 
                           if (v == this.FailC)
@@ -1247,7 +1247,7 @@ namespace WelriRex
                       var b2 = Convert.ToInt32(road_model.LSZDPPQK) == 1 ? "不跑偏" : "跑偏";
 
                       ztItem["key21"] = new Tuple<string, string, string, string, string>("路试制动（稳定性）", b2, b1, v, "");
-                      dicYQInfo_18C62.Add("LSZDPPQK", new Tuple<string, string, string, string, string, string, string>("LSZDPPQK", "路试制动（稳定性）", b2, b1, road_model.LSZDPPQK, v, ""));
+                      dicYQItemInfo.Add("LSZDPPQK", new Tuple<string, string, string, string, string, string, string>("LSZDPPQK", "路试制动（稳定性）", b2, b1, road_model.LSZDPPQK, v, ""));
 
 
                       if (v == this.FailC)
@@ -1267,8 +1267,8 @@ namespace WelriRex
                   // The vehicle is looked up by plate type code followed by plate number, used as
                   // VEHICLEID.
                   var chphm = Vehicle_Info.HPZLDH + Vehicle_Info.HPHM;
-                  BLL.LOGIN_VEHICLE_INFO_BLL legic_bll = new BLL.LOGIN_VEHICLE_INFO_BLL();
-                  Model.LOGIN_VEHICLE_INFO[] lvi = legic_bll.GetModelList(string.Format(" VEHICLEID = '{0}'", chphm.Replace("'", "''")));
+                  BLL.LOGIN_VEHICLE_INFO_BLL vehicle_info_bll = new BLL.LOGIN_VEHICLE_INFO_BLL();
+                  Model.LOGIN_VEHICLE_INFO[] lvi = vehicle_info_bll.GetModelList(string.Format(" VEHICLEID = '{0}'", chphm.Replace("'", "''")));
                   if (lvi.Length > 0)
                   {
                       ispd = Convert.ToInt32(lvi[0].SFPDZC);
@@ -1306,7 +1306,7 @@ namespace WelriRex
                               {
                                   // This entry is stored under the key LSZDJLXZ, while its failure
                                   // entry below uses PDZC.
-                                  dicYQInfo_18C62.Add("LSZDJLXZ", new Tuple<string, string, string, string, string, string, string>("LSZDJLXZ", "路试驻车制动（坡道）", b2, t1, road_model.LSZC_PD.Trim(), v, ""));
+                                  dicYQItemInfo.Add("LSZDJLXZ", new Tuple<string, string, string, string, string, string, string>("LSZDJLXZ", "路试驻车制动（坡道）", b2, t1, road_model.LSZC_PD.Trim(), v, ""));
                               }
 
                               if (v == this.FailC)
@@ -1363,7 +1363,7 @@ namespace WelriRex
                           if ((!string.IsNullOrEmpty(overallSize_model.ZCWKCC_PD) && Convert.ToInt32(overallSize_model.ZCWKCC_PD) > 0))
                           {
                               var t = overallSize_model.ZCSCWKCCCD + "×" + overallSize_model.ZCSCWKCCKD + "×" + overallSize_model.ZCSCWKCCGD;
-                              dicYQInfo_18C62.Add("ZCSCWKCCCD", new Tuple<string, string, string, string, string, string, string>("ZCSCWKCCCD", "外廓尺寸(mm)", t, t1, overallSize_model.ZCWKCC_PD.Trim(), v, ""));
+                              dicYQItemInfo.Add("ZCSCWKCCCD", new Tuple<string, string, string, string, string, string, string>("ZCSCWKCCCD", "外廓尺寸(mm)", t, t1, overallSize_model.ZCWKCC_PD.Trim(), v, ""));
 
                           }
 
@@ -1408,8 +1408,8 @@ namespace WelriRex
 
                           if ((!string.IsNullOrEmpty(kerbMass_model.ZBZL_PD) && Convert.ToInt32(kerbMass_model.ZBZL_PD) > 0))
                           {
-                              dicYQInfo_18C62.Add("SCZBZL", new Tuple<string, string, string, string, string, string, string>("SCZBZL", "整备质量(kg)", kerbMass_model.SCZBZL, t, kerbMass_model.ZBZL_PD.Trim(), v, ""));
-                              dicYQInfo_18C82.Add("SCZBZL", new Tuple<string, string, string, string, string, string>("SCZBZL", "整备质量(kg)", kerbMass_model.SCZBZL.Trim(), t, kerbMass_model.ZBZL_PD.Trim(), ""));
+                              dicYQItemInfo.Add("SCZBZL", new Tuple<string, string, string, string, string, string, string>("SCZBZL", "整备质量(kg)", kerbMass_model.SCZBZL, t, kerbMass_model.ZBZL_PD.Trim(), v, ""));
+                              dicYQBrakeInfo.Add("SCZBZL", new Tuple<string, string, string, string, string, string>("SCZBZL", "整备质量(kg)", kerbMass_model.SCZBZL.Trim(), t, kerbMass_model.ZBZL_PD.Trim(), ""));
                           }
                           if (v == this.FailC)
                           {

@@ -43,9 +43,9 @@ namespace WelriRex
             Dictionary< string,Tuple<string, string, string, string>> dicPD;
             DataTable dtPd = GetDataTableReport_RG(ds.Tables["dtRG"], out dicPD);
 
-            Dictionary<string, Tuple<string, string, string, string, string, string>> dicYQResult;
-            Dictionary<string, Tuple<string, string, string, string, string, string, string>> dicYQRemark;
-            List<DataTable> dtYQ = GetDataTableReport_YQ(ds, out  dicYQResult, out  dicYQRemark);
+            Dictionary<string, Tuple<string, string, string, string, string, string>> dicYQBrakeInfo;
+            Dictionary<string, Tuple<string, string, string, string, string, string, string>> dicYQItemInfo;
+            List<DataTable> dtYQ = GetDataTableReport_YQ(ds, out  dicYQBrakeInfo, out  dicYQItemInfo);
             // Failed item names are joined with "、" in the order of the dictionary's keys, with no
             // separator after the last one. With no failed items, the whole text becomes "合格"
             // instead.

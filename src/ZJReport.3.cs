@@ -18,7 +18,7 @@ namespace WelriRex
             // code is blank or not above zero keeps whatever dicTestItem already held. The
             // dictionary must therefore be pre-filled with every key that is read through tpl.
             BLL.RESULT_BRAKE_ZJ_BLL bllbzj = new BLL.RESULT_BRAKE_ZJ_BLL();
-            BLL.RESULT_DPCG_BLL bergdj = new BLL.RESULT_DPCG_BLL();
+            BLL.RESULT_DPCG_BLL blldpcg = new BLL.RESULT_DPCG_BLL();
             BLL.RESULT_ROAD_BLL bllroad = new BLL.RESULT_ROAD_BLL();
             BLL.RESULT_SIDESLIP_BLL bllsideslip = new BLL.RESULT_SIDESLIP_BLL();
             BLL.RESULT_LAMP_ZJ_BLL bllheadlamp = new BLL.RESULT_LAMP_ZJ_BLL();
@@ -70,7 +70,7 @@ namespace WelriRex
             // for a given test still takes part in that test's merge.
             for (int i = 0; i < lstJCLSH.Count; i++)
             {
-                mdldpcgtemp = bergdj.GetModel(lstJCLSH[i]);
+                mdldpcgtemp = blldpcg.GetModel(lstJCLSH[i]);
                 mdlbzjtemp = bllbzj.GetModel(lstJCLSH[i]);
                 mdlroadtemp = bllroad.GetModel(lstJCLSH[i]);
                 mdlsideslipTemp = bllsideslip.GetModel(lstJCLSH[i]);
