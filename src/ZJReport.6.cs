@@ -158,9 +158,8 @@ namespace WelriRex
                 dr["PD_9"] = this.GetPDResultDJ(modRGZJ.AQD_PD);
                 dr["PD_10"] = this.GetPDResultDJ(modRGZJ.WXDWXTCZZD_PD);
 
-                string[] dcboySplit;
+                string[] arrItems;
                 int iIndex = 0;
-                string strValue;
                 string strValueChange;
                 string str;
                 // Order matters here. Rows 11-86 are first set to Pass, then listed defects are
@@ -177,23 +176,22 @@ namespace WelriRex
                         // Drops the trailing comma. "12,35," becomes "12,35" and "12," becomes
                         // "12". Each code is remapped by GetIndexChangedJSDJ to find its PD_
                         // column.
-                        string dcboyJoin = modRGZJ.RGJYBHGX.Substring(0, modRGZJ.RGJYBHGX.Length - 1); 
+                        string strItems = modRGZJ.RGJYBHGX.Substring(0, modRGZJ.RGJYBHGX.Length - 1); 
                         // A comma at position 0 fails this test, so such a string takes the
                         // single-code branch below.
-                        if (dcboyJoin.IndexOf(',') > 0)
+                        if (strItems.IndexOf(',') > 0)
                         {
-                            dcboySplit = dcboyJoin.Split(',');
-                            foreach (string item in dcboySplit)
+                            arrItems = strItems.Split(',');
+                            foreach (string item in arrItems)
                             {
-                                strValue = item;
-                                strValueChange = this.GetIndexChangedJSDJ(strValue);
+                                strValueChange = this.GetIndexChangedJSDJ(item);
                                 dr["PD_" + strValueChange] = this.Fail;
                             }
                         }
                         else {
-                            if (!string.IsNullOrEmpty(dcboyJoin))
+                            if (!string.IsNullOrEmpty(strItems))
                             {
-                                 strValueChange = this.GetIndexChangedJSDJ(dcboyJoin);
+                                 strValueChange = this.GetIndexChangedJSDJ(strItems);
                                 dr["PD_" + strValueChange] = this.Fail;
                             }
                         }
@@ -225,22 +223,21 @@ namespace WelriRex
                     }
                     if (modRGZJ.DGJYBHGX != this.Nothing)
                     {
-                        string dz = modRGZJ.DGJYBHGX.Substring(0, modRGZJ.DGJYBHGX.Length - 1);
-                        if (dz.IndexOf(',') > 0)
+                        string strItems = modRGZJ.DGJYBHGX.Substring(0, modRGZJ.DGJYBHGX.Length - 1);
+                        if (strItems.IndexOf(',') > 0)
                         {
-                            dcboySplit = dz.Split(',');
-                            foreach (string item in dcboySplit)
+                            arrItems = strItems.Split(',');
+                            foreach (string item in arrItems)
                             {
-                                strValue = item;
-                                strValueChange = this.GetIndexChangedJSDJ(strValue);
+                                strValueChange = this.GetIndexChangedJSDJ(item);
                                 dr["PD_" + strValueChange] = this.Fail;
                             }
                         }
                         else {
-                            if (!string.IsNullOrEmpty(dz))
+                            if (!string.IsNullOrEmpty(strItems))
                             {
-                                string  strVz = this.GetIndexChangedJSDJ(dz);
-                                dr["PD_" + strVz] = this.Fail;
+                                strValueChange = this.GetIndexChangedJSDJ(strItems);
+                                dr["PD_" + strValueChange] = this.Fail;
                             }
                         }
                     }
@@ -267,11 +264,10 @@ namespace WelriRex
                     str = modRGZJ.RGJYBJCX.Substring(0, modRGZJ.RGJYBJCX.Length - 1);
                     if (str.Contains(","))
                     {
-                        dcboySplit = str.Split(',');
-                        foreach (string item in dcboySplit)
+                        arrItems = str.Split(',');
+                        foreach (string item in arrItems)
                         {
-                            strValue = item;
-                            strValueChange = this.GetIndexChangedJSDJ(strValue);
+                            strValueChange = this.GetIndexChangedJSDJ(item);
                             dr["PD_" + strValueChange] = this.NoAudit;
                         }
                     }
@@ -285,11 +281,10 @@ namespace WelriRex
                     str = modRGZJ.DGJYBJCX.Substring(0, modRGZJ.DGJYBJCX.Length - 1);
                     if (str.Contains(","))
                     {
-                        dcboySplit = str.Split(',');
-                        foreach (string item in dcboySplit)
+                        arrItems = str.Split(',');
+                        foreach (string item in arrItems)
                         {
-                            strValue = item;
-                            strValueChange = this.GetIndexChangedJSDJ(strValue);
+                            strValueChange = this.GetIndexChangedJSDJ(item);
                             dr["PD_" + strValueChange] = this.NoAudit;
                         }
                     }
@@ -332,9 +327,9 @@ namespace WelriRex
                 {
                     if (modRGZJ.CXLBGD.Contains(";"))
                     {
-                        string[] strVCELED = modRGZJ.CXLBGD.Split(';');
-                        string[] dc = strVCELED[0].Split(',');
-                        string[] gc = strVCELED[1].Split(',');
+                        string[] arrCXLBGD = modRGZJ.CXLBGD.Split(';');
+                        string[] dc = arrCXLBGD[0].Split(',');
+                        string[] gc = arrCXLBGD[1].Split(',');
                         dr["PD_113"] = this.GetPDResult(dc[1]);
                         if (this.IsGC)
                         {
@@ -393,14 +388,10 @@ namespace WelriRex
             }
 
             string[] arrTemp;
-            string[] arrTemp1;
             string[] arrTemp2;
-            string[] arrTemp3;
-            string[] arrTemp4;
 
             List<int> lsttempF;
             List<int> lsttempS;
-            int modifyTemp;
             string strZjFlag;
             if (!string.IsNullOrEmpty(modRGZJ.MCBL))
             {
@@ -562,9 +553,9 @@ namespace WelriRex
             {
                 if (modRGZJ.CXLBGD.Contains(";"))
                 {
-                    string[] strVCELED = modRGZJ.CXLBGD.Split(';');
-                    string[] dc = strVCELED[0].Split(',');
-                    string[] gc = strVCELED[1].Split(',');
+                    string[] arrCXLBGD = modRGZJ.CXLBGD.Split(';');
+                    string[] dc = arrCXLBGD[0].Split(',');
+                    string[] gc = arrCXLBGD[1].Split(',');
                     dr["CXLBGD_DC"] = dc[0];
                     dr["CXLBGD_GC"] =this.NoAudit;
                 }
@@ -607,8 +598,7 @@ namespace WelriRex
             List<int> lstResult = new List<int>();
             foreach (int item in listTemp)
             {
-                modifyTemp = item;
-                lstResult.Add(Convert.ToInt32(this.GetIndexChangedJSDJ(modifyTemp.ToString())));
+                lstResult.Add(Convert.ToInt32(this.GetIndexChangedJSDJ(item.ToString())));
             }
             strZjFlag = "";
             if (IsGC)
@@ -622,40 +612,39 @@ namespace WelriRex
             // loop.
             foreach (int item in lstResult)
             {
-                modifyTemp = item;
-                if (modifyTemp < 11)
+                if (item < 11)
                 {
                     // dr[...] is an object, so + concatenates strings. A DBNull cell adds nothing,
                     // because DBNull.ToString() returns an empty string.
-                    dr["HCPDBHGX"] = dr["HCPDBHGX"] + strZjFlag + modifyTemp.ToString() + "、";
+                    dr["HCPDBHGX"] = dr["HCPDBHGX"] + strZjFlag + item.ToString() + "、";
                 }
-                else if (modifyTemp > 10 && modifyTemp < 20)//WYXRZBHGX
+                else if (item > 10 && item < 20)//WYXRZBHGX
                 {
-                    dr["WYXRZBHGX"] = dr["WYXRZBHGX"] + strZjFlag + modifyTemp.ToString() + "、";
+                    dr["WYXRZBHGX"] = dr["WYXRZBHGX"] + strZjFlag + item.ToString() + "、";
                 }
-                else if (modifyTemp > 19 && modifyTemp < 24)//GZXXZD
+                else if (item > 19 && item < 24)//GZXXZD
                 {
-                    dr["GZXXZD"] = dr["GZXXZD"] + strZjFlag + modifyTemp.ToString() + "、";
+                    dr["GZXXZD"] = dr["GZXXZD"] + strZjFlag + item.ToString() + "、";
                 }
-                else if (modifyTemp > 23 && modifyTemp < 72)//WGJC
+                else if (item > 23 && item < 72)//WGJC
                 {
-                    dr["WGJC"] = dr["WGJC"] + strZjFlag + modifyTemp.ToString() + "、";
+                    dr["WGJC"] = dr["WGJC"] + strZjFlag + item.ToString() + "、";
                 }
-                else if (modifyTemp > 71 && modifyTemp < 87)//YXJC
+                else if (item > 71 && item < 87)//YXJC
                 {
-                    dr["YXJC"] = dr["YXJC"] + strZjFlag + modifyTemp.ToString() + "、";
+                    dr["YXJC"] = dr["YXJC"] + strZjFlag + item.ToString() + "、";
                 }
-                else if (modifyTemp > 86 && modifyTemp < 104)
+                else if (item > 86 && item < 104)
                 {
-                    dr["DPJC"] = dr["DPJC"] + strZjFlag + modifyTemp.ToString() + "、";
+                    dr["DPJC"] = dr["DPJC"] + strZjFlag + item.ToString() + "、";
                 }
-                else if (modifyTemp > 103 && modifyTemp < 110)//FJXBHGX
+                else if (item > 103 && item < 110)//FJXBHGX
                 {
-                    dr["FJXBHGX"] = dr["FJXBHGX"] + strZjFlag + modifyTemp.ToString() + "、";
+                    dr["FJXBHGX"] = dr["FJXBHGX"] + strZjFlag + item.ToString() + "、";
                 }
-                else if (modifyTemp > 109 && modifyTemp < 112)//CLXBHGX
+                else if (item > 109 && item < 112)//CLXBHGX
                 {
-                    dr["CLXBHGX"] = dr["CLXBHGX"] + strZjFlag + modifyTemp.ToString() + "、";
+                    dr["CLXBHGX"] = dr["CLXBHGX"] + strZjFlag + item.ToString() + "、";
                 }
             }
             dtOthers.Rows.Add(dr);
@@ -750,21 +739,18 @@ namespace WelriRex
         private List<int> ZJComminItems(List<int> lstF, List<int> lstS)
         {
             List<int> lstTemp = new List<int>();//判定不合格项合并
-            int iModify;
             foreach (var item in lstF)//将判定不合格项加入
             {
-                iModify = item;
-                if (!lstTemp.Contains(iModify))
+                if (!lstTemp.Contains(item))
                 {
-                    lstTemp.Add(iModify);
+                    lstTemp.Add(item);
                 }
             }
             foreach (var item in lstS)
             {
-                iModify = item;
-                if (!lstTemp.Contains(iModify))
+                if (!lstTemp.Contains(item))
                 {
-                    lstTemp.Add(iModify);
+                    lstTemp.Add(item);
                 }
             }
             return lstTemp;
@@ -801,31 +787,26 @@ namespace WelriRex
             Model.RESULT_CHASISS_MANUAL_ZJ modRGZJ;
             // Records are not merged. Each one writes onto the same row in turn; a later record
             // keeps the Fail marks of an earlier one.
-            foreach (string jclshIndex in this.lstJCLSH)
+            foreach (string strJCLSH in this.lstJCLSH)
             {
-                modRGZJ = bllRGZJ.GetModel(jclshIndex);
-                string strValue;
-                string strValueChange;
+                modRGZJ = bllRGZJ.GetModel(strJCLSH);
                 if (!string.IsNullOrEmpty(modRGZJ.RGJYBHGX.Trim()))
                 {
                     if (modRGZJ.RGJYBHGX != this.Nothing)
                     {
-                        string dcboY = modRGZJ.RGJYBHGX.Substring(0, modRGZJ.RGJYBHGX.Length - 1);
-                        if (dcboY.IndexOf(',') > 0)
+                        string strItems = modRGZJ.RGJYBHGX.Substring(0, modRGZJ.RGJYBHGX.Length - 1);
+                        if (strItems.IndexOf(',') > 0)
                         {
-                            string[] dcboySplit = dcboY.Split(',');
-                            foreach (string item in dcboySplit)
+                            string[] arrItems = strItems.Split(',');
+                            foreach (string item in arrItems)
                             {
-                                strValue = item;
-                                strValueChange = strValue;
-                                dr[strValueChange + "_PD"] = this.Fail;
+                                dr[item + "_PD"] = this.Fail;
                             }
                         }
                         else {
-                            if (!string.IsNullOrEmpty(dcboY))
+                            if (!string.IsNullOrEmpty(strItems))
                             {
-                                strValueChange = dcboY;
-                                dr[strValueChange + "_PD"] = this.Fail;
+                                dr[strItems + "_PD"] = this.Fail;
                             }
                         }
                     }
@@ -857,22 +838,19 @@ namespace WelriRex
 
                     if (modRGZJ.DGJYBHGX != this.Nothing)
                     {
-                        string dcboY = modRGZJ.DGJYBHGX.Substring(0, modRGZJ.DGJYBHGX.Length - 1);
-                        if (dcboY.IndexOf(',') > 0)
+                        string strItems = modRGZJ.DGJYBHGX.Substring(0, modRGZJ.DGJYBHGX.Length - 1);
+                        if (strItems.IndexOf(',') > 0)
                         {
-                            string[] dcboySplit = dcboY.Split(',');
-                            foreach (string item in dcboySplit)
+                            string[] arrItems = strItems.Split(',');
+                            foreach (string item in arrItems)
                             {
-                                strValue = item;
-                                strValueChange = strValue;
-                                dr[strValueChange + "_PD"] = this.Fail;
+                                dr[item + "_PD"] = this.Fail;
                             }
                         }
                         else {
-                            if (!string.IsNullOrEmpty(dcboY))
+                            if (!string.IsNullOrEmpty(strItems))
                             {
-                                strValueChange = dcboY;
-                                dr[strValueChange + "_PD"] = this.Fail;
+                                dr[strItems + "_PD"] = this.Fail;
                             }
                         }
                     }
@@ -902,9 +880,7 @@ namespace WelriRex
                         string[] chars = strCut.Split(new char[] { ',' });
                         foreach (string item in chars)
                         {
-                            strValue = item;
-                            strValueChange = strValue;
-                            dr[strValueChange + "_PD"] = this.NoAudit;
+                            dr[item + "_PD"] = this.NoAudit;
                         }
                     }
                     else {
@@ -919,9 +895,7 @@ namespace WelriRex
                         string[] chars = strCut.Split(new char[] { ',' });
                         foreach (string item in chars)
                         {
-                            strValue = item;
-                            strValueChange = strValue;
-                            dr[strValueChange + "_PD"] = this.NoAudit;
+                            dr[item + "_PD"] = this.NoAudit;
                         }
                     }
                     else {
