@@ -1152,7 +1152,7 @@ namespace WelriRex
                       var v = GetPDResult(speed_model.SD_PD);
                       // The limit is shown as "lower～upper" from the stored bounds, for example
                       // "0～20".
-                      var t = speed_model.SDBZXX + "～" + speed_model.SDBZSX;
+                      var t = speed_model.SDBZXX + global.FromTo + speed_model.SDBZSX;
                       ztItem["key17"] = new Tuple<string, string, string, string, string>("车速表指示误差(km/h)", speed_model.SCSD, t, v, "");
 
                       if ((!string.IsNullOrEmpty(speed_model.SD_PD) && Convert.ToInt32(speed_model.SD_PD) > 0))
@@ -1197,7 +1197,7 @@ namespace WelriRex
                   {
                       {
                           var v = GetPDResult(sideslip_model.QQCH_PD);
-                          var t = sideslip_model.QQCHXZXX + "～" + sideslip_model.QQCHXZSX;
+                          var t = sideslip_model.QQCHXZXX + global.FromTo + sideslip_model.QQCHXZSX;
                           ztItem["key18"] = new Tuple<string, string, string, string, string>("转向轮横向侧滑量(m/km)", sideslip_model.QQCHSCZ, t, v, "");
 
                           if ((!string.IsNullOrEmpty(sideslip_model.QQCH_PD) && Convert.ToInt32(sideslip_model.QQCH_PD) > 0))

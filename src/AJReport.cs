@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Model;
-using UT = System.Tuple<string, string, string, string, string>;
 
 namespace WelriRex
 {
@@ -150,7 +149,7 @@ namespace WelriRex
                     mapper.AutoMapping<RESULT_CHASISS_MANUAL, RESULT_CHASISS_MANUAL>(m2, m);
                 }
                 //车辆唯一性检查
-                UT DicFailItem = null;
+                Tuple<string, string, string, string, string> DicFailItem = null;
                 // If no record was loaded and JCLSH is empty, every item column is left as the new
                 // row's default, yet dicRGInfos still gets all seven entries built from m below.
                 if (!string.IsNullOrEmpty(m.JCLSH))

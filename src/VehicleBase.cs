@@ -101,7 +101,7 @@ namespace WelriRex
             this.IsMTC = GetIsMTC(result_vehicle_info.CLZLDH);
             this.IsZSLMTC = GetZSLMTC(result_vehicle_info.CLZLDH);
 
-            // This has to run after lstJCLSH is set on line 88, because GetAllJYXM reads every
+            // This has to run after lstJCLSH is set above, because GetAllJYXM reads every
             // inspection number in that list.
             this.lstJYXM = GetAllJYXM(result_vehicle_info.JYXM);//所有的检测项目集合   
         }
@@ -651,7 +651,7 @@ namespace WelriRex
                         // default. If the column rejects null, an empty string is used.
                         dr[dt.Columns[i].ColumnName] = null;
                     }
-                    catch(Exception ex)
+                    catch(Exception)
                     {
                         dr[dt.Columns[i].ColumnName] = "";
                     }
@@ -664,7 +664,7 @@ namespace WelriRex
                         // instead.
                         dr[dt.Columns[i].ColumnName] = defaultValue;
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         dr[dt.Columns[i].ColumnName] = "1";
                         continue;
@@ -754,9 +754,8 @@ namespace WelriRex
             {
                 st += item;
             }
-            string result = st;
             #endregion
-            return result;
+            return st;
         }
         /// <summary>
         /// Merges the test items of all repeat inspections into one comma-ended list without

@@ -144,7 +144,7 @@ namespace WelriRex
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
