@@ -609,7 +609,7 @@ namespace WelriRex
 
                     RESULT_CHASISS_MANUAL modelRG = new RESULT_CHASISS_MANUAL();
                     RESULT_CHASISS_MANUAL modelRG_1 = new RESULT_CHASISS_MANUAL();
-                    ModelReflection model = new ModelReflection();
+                    ModelReflection reflect = new ModelReflection();
                     // Records of later JCLSH values are mapped onto the first one. The merged
                     // model therefore reflects all linked inspections.
                     for (int i = 0; i < lstJCLSH.Count; i++)
@@ -619,7 +619,7 @@ namespace WelriRex
                         {
                             modelRG = modelRG_1;
                         }
-                        model.AutoMapping(modelRG_1, modelRG);
+                        reflect.AutoMapping(modelRG_1, modelRG);
 
                     }
 
@@ -917,46 +917,46 @@ namespace WelriRex
             drow["TEL"] = StationInfo.STATION_TEL;
            
 
-            RESULT_OVERALLSIZE_BLL blParse = new RESULT_OVERALLSIZE_BLL();
-            RESULT_OVERALLSIZE modelParse = new RESULT_OVERALLSIZE();
-            RESULT_OVERALLSIZE modelParse1 = new RESULT_OVERALLSIZE();
-            ModelReflection model = new ModelReflection();
+            RESULT_OVERALLSIZE_BLL bllWKCC = new RESULT_OVERALLSIZE_BLL();
+            RESULT_OVERALLSIZE modelWKCC = new RESULT_OVERALLSIZE();
+            RESULT_OVERALLSIZE modelWKCCTmp = new RESULT_OVERALLSIZE();
+            ModelReflection reflect = new ModelReflection();
             for (int i = 0; i < lstJCLSH.Count; i++)
             {
-                modelParse1 = blParse.GetModel(lstJCLSH[i]);
+                modelWKCCTmp = bllWKCC.GetModel(lstJCLSH[i]);
                 if (i == 0)
                 {
-                    modelParse = modelParse1;
+                    modelWKCC = modelWKCCTmp;
                 }
-                model.AutoMapping(modelParse1, modelParse);
+                reflect.AutoMapping(modelWKCCTmp, modelWKCC);
             }
             // The size fields are only filled when a size record exists. They are joined as
             // length×width×height.
-            if (!string.IsNullOrEmpty(modelParse.JCLSH))
+            if (!string.IsNullOrEmpty(modelWKCC.JCLSH))
             {
-                drow["CLWKCC"] = modelParse.ZCSCWKCCCD + "×" + modelParse.ZCSCWKCCKD + "×" + modelParse.ZCSCWKCCGD;
+                drow["CLWKCC"] = modelWKCC.ZCSCWKCCCD + "×" + modelWKCC.ZCSCWKCCKD + "×" + modelWKCC.ZCSCWKCCGD;
 
-                drow["CLWKCC_PD"] = GetPDResult(modelParse.ZCWKCC_PD);
-                drow["WKCCDXCS"] = modelParse.WKCCJCCS;
+                drow["CLWKCC_PD"] = GetPDResult(modelWKCC.ZCWKCC_PD);
+                drow["WKCCDXCS"] = modelWKCC.WKCCJCCS;
             }
 
 
-            RESULT_KERBMASS_BLL bllParse = new RESULT_KERBMASS_BLL();
-            RESULT_KERBMASS modelParse2 = new RESULT_KERBMASS();
-            RESULT_KERBMASS modelParse3 = new RESULT_KERBMASS();
+            RESULT_KERBMASS_BLL bllZBZL = new RESULT_KERBMASS_BLL();
+            RESULT_KERBMASS modelZBZL = new RESULT_KERBMASS();
+            RESULT_KERBMASS modelZBZLTmp = new RESULT_KERBMASS();
             for (int i = 0; i < lstJCLSH.Count; i++)
             {
-                modelParse3 = bllParse.GetModel(lstJCLSH[i]);
+                modelZBZLTmp = bllZBZL.GetModel(lstJCLSH[i]);
                 if (i == 0)
                 {
-                    modelParse2 = modelParse3;
+                    modelZBZL = modelZBZLTmp;
                 }
-                model.AutoMapping(modelParse3, modelParse2);
+                reflect.AutoMapping(modelZBZLTmp, modelZBZL);
             }
 
-            drow["ZBZLCLZ"] = modelParse2.SCZBZL;
-            drow["ZBZLDXCS"] = modelParse2.ZBZLJCCS;
-            drow["ZBZL_PD"] = modelParse2.ZBZL_PD == null ? null : GetPDResult(modelParse2.ZBZL_PD);
+            drow["ZBZLCLZ"] = modelZBZL.SCZBZL;
+            drow["ZBZLDXCS"] = modelZBZL.ZBZLJCCS;
+            drow["ZBZL_PD"] = modelZBZL.ZBZL_PD == null ? null : GetPDResult(modelZBZL.ZBZL_PD);
 
 
             RESULT_ROAD_BLL blRoad = new RESULT_ROAD_BLL();
@@ -969,7 +969,7 @@ namespace WelriRex
                 {
                     modelRoad = modelRoad1;
                 }
-                model.AutoMapping(modelRoad1, modelRoad);
+                reflect.AutoMapping(modelRoad1, modelRoad);
             }
             if (!string.IsNullOrEmpty(modelRoad.JCLSH))
             {

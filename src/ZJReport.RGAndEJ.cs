@@ -58,13 +58,13 @@ namespace WelriRex
                     drSJ["LTHWSD_QTL"] = NothingC;
                     drSJ["LTHWSD_GC"] = NothingC;
                 }
-                string Result = MODEL.CSYJSS;
-                if (!string.IsNullOrEmpty(Result))
+                string CSYJSS = MODEL.CSYJSS;
+                if (!string.IsNullOrEmpty(CSYJSS))
                 {
                     // The final character is dropped before splitting, so "4,0," gives ["4","0"]
                     // and not a third empty part. At least two parts must remain.
-                    Result = Result.Substring(0, Result.Length - 1);
-                    string[] results = Result.Split(',');
+                    CSYJSS = CSYJSS.Substring(0, CSYJSS.Length - 1);
+                    string[] results = CSYJSS.Split(',');
                     drSJ["CSYJSS_LHSL"] = results[0];
                     // "0" ticks the _0 box and any other value ticks _1.
                     if (results[1] == "0")
@@ -81,10 +81,10 @@ namespace WelriRex
                     drSJ["CSYJSS_LHSL_0"] = Empty;
                     drSJ["CSYJSS_LHSL_1"] = Empty;
                 }
-                string TZ = MODEL.CSBMTZ;
-                if (!string.IsNullOrEmpty(TZ))
+                string CSBMTZ = MODEL.CSBMTZ;
+                if (!string.IsNullOrEmpty(CSBMTZ))
                 {
-                    string[] results = TZ.Split(',');
+                    string[] results = CSBMTZ.Split(',');
                     // In the first part, "0" ticks PS_1 and any other value ticks PS_0. The second
                     // part maps "0" to YZ_0 the other way round. A value with no comma throws.
                     if (results[0] == "0")
@@ -111,14 +111,14 @@ namespace WelriRex
                     drSJ["CSBMTZ_YZ_0"] = Empty;
                     drSJ["CSBMTZ_YZ_1"] = Empty;
                 }
-                string LS = MODEL.MCBL;
-                if (!string.IsNullOrEmpty(LS))
+                string MCBL = MODEL.MCBL;
+                if (!string.IsNullOrEmpty(MCBL))
                 {
                     // After the last character is dropped, three comma parts are required. The
                     // first part only ticks SFWH when it is "1". In the third part, "1" ticks
                     // MF_0.
-                    LS = LS.Substring(0, LS.Length - 1);
-                    string[] results = LS.Split(',');
+                    MCBL = MCBL.Substring(0, MCBL.Length - 1);
+                    string[] results = MCBL.Split(',');
                     if (results[0] == "1")
                     {
                         drSJ["MCBL_SFWH"] = Check;
@@ -149,13 +149,13 @@ namespace WelriRex
                     drSJ["MCBL_MF_0"] = Empty;
                     drSJ["MCBL_MF_1"] = Empty;
                 }
-                string CPHC = MODEL.DCBWGDC;
-                if (!string.IsNullOrEmpty(CPHC))
+                string DCBWGDC = MODEL.DCBWGDC;
+                if (!string.IsNullOrEmpty(DCBWGDC))
                 {
                     // Only the first ';' group is read, and it needs four comma values in the
                     // order L1, R1, L2, R2. With an empty value there is no else branch, so these
                     // columns keep whatever they held.
-                    string[] results = CPHC.Split(';');
+                    string[] results = DCBWGDC.Split(';');
                     string[] resultsDC = results[0].Split(',');
                     drSJ["DCBWGDC_DC_L1"] = resultsDC[0];
                     drSJ["DCBWGDC_DC_R1"] = resultsDC[1];
