@@ -301,8 +301,8 @@ namespace WelriRex
 
                       if ((!string.IsNullOrEmpty(model_brake.YZZDLV) && model_brake.YZZDLV != global.NullValue))
                       {
-                          // A 18C62 entry holds the key, the display name, the shown value, the
-                          // prefixed limit, the raw verdict code, the converted verdict and an
+                          // A dicYQItemInfo entry holds the key, the display name, the shown value,
+                          // the prefixed limit, the raw verdict code, the converted verdict and an
                           // extra note. Each of the two halves gets its own entry, and only when
                           // that half has a real value.
                           dicYQItemInfo.Add(ModelColumnName.YZZDLV.ToString(), new Tuple<string, string, string, string, string, string, string>("YZZDLV", "一轴空载制动率", dr_brake[ModelColumnName.YZZDLV.ToString()].ToString(), strYZZDLVBZ, model_brake.YZZDLV_PD, dr_brake[ModelColumnName.YZZDLV_PD.ToString()].ToString(), ""));
@@ -793,8 +793,8 @@ namespace WelriRex
                           var t = global.MoreThan + lamp_model.DGGQXZ;
                           ztItem["key11"] = new Tuple<string, string, string, string, string>("前照灯左外/内灯远光发光强度(cd)", lamp_model.ZWDYGGQ + " / " + lamp_model.ZNDYGGQ, t, GetAJResult_YQ(v, v1), "");
 
-                          // Each lamp gets its own 18C62 entry only when both its value and its
-                          // verdict code are real. Only the outer-lamp fields are trimmed.
+                          // Each lamp gets its own dicYQItemInfo entry only when both its value and
+                          // its verdict code are real. Only the outer-lamp fields are trimmed.
                           if ((lamp_model.ZWDYGGQ != global.NullValue && lamp_model.ZWDYGGQ_PD != global.NullValue && !string.IsNullOrEmpty(lamp_model.ZWDYGGQ_PD)))
                           {
                               dicYQItemInfo.Add("ZWDYGGQ", new Tuple<string, string, string, string, string, string, string>("ZWDYGGQ", "前照灯左外灯远光发光强度(cd)", lamp_model.ZWDYGGQ.Trim(), t, lamp_model.ZWDYGGQ_PD.Trim(), v, ""));
